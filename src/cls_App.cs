@@ -1,0 +1,11 @@
+using System;
+
+namespace DalvoTia
+{
+    /// <summary>
+    /// Параметры и общие функции приложения
+    /// </summary>
+    public class cls_App
+    {
+    }
+}
