@@ -538,7 +538,7 @@ namespace DalvoTia
                         // When the street is found in the register, its full address text replaces
                         // the raw address name; otherwise the source text stays. E.g. a street
                         // name, then ", д 12 корп 3", then ", кв 5".
-                        if (kladrItem != null) item10.name = kladrItem.GetAdres(kladrItem.guid);
+                        if (kladrItem != null) item10.name = kladrItem.GetAdres(kladrItem.guid, "", null);
                         if (item10.house != string.Empty) item10.name = item10.name + ", д " + item10.house;
                         if (item10.flat != string.Empty) item10.name = item10.name + ", кв " + item10.flat;
                     }

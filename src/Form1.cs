@@ -13,7 +13,6 @@ using System.Data.SqlClient;
 using System.IO;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using AccountManagement.DXReestr;
 using AutoUpdaterDotNET;
 
 namespace DalvoTia

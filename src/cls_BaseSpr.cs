@@ -17,6 +17,7 @@ namespace DalvoTia
 {
     public class cls_BaseSpr
     {
+        public enum ENUM_SPR { InterestRateRatio = 101, EstimatedArea, TypeOfUse, FrequencyOfCharges, InterestRate, BudgetClassificationCode }
         private cls_App.SprVariants _SprVaiant;
         private Type _TypeSpr;
 
@@ -1903,13 +1904,13 @@ namespace DalvoTia
         ///<summary>
         /// ComboBoxButtonClickBase - событие нажатия кнопки Выбор у ComboBox
         ///</summary>
-        public static void ComboBoxButtonClickBase<T>(Session sess, DevExpress.XtraEditors.ComboBoxEdit combo, int iSprVariant, int iVerSpr = 1,
-            CriteriaOperator criteria = null, SortingCollection sort = null, bool flNoFillSet = false, ImageCollection image_collection = null, string image_field = "",
-            object oPar1 = null, object oPar2 = null, object oPar3 = null)
+        public static void ComboBoxButtonClickBase<T>(Session sess, DevExpress.XtraEditors.ComboBoxEdit combo, int idFormSpr, int DataVariant = 1,
+            CriteriaOperator criteria = null, SortingCollection scolCol = null, bool iSprButton = false, ImageCollection imageCollection = null, string __fltr = "",
+            object FilterPropertyName = null, object filterPropertyValue = null, object filterSprButtonCriteria = null)
 
             where T : IXPObject
         {
-            ComboBoxButtonClickBase(sess, typeof(T), combo, iSprVariant, iVerSpr, criteria, sort, flNoFillSet, image_collection, image_field, oPar1, oPar2, oPar3);
+            ComboBoxButtonClickBase(sess, typeof(T), combo, idFormSpr, DataVariant, criteria, scolCol, iSprButton, imageCollection, __fltr, FilterPropertyName, filterPropertyValue, filterSprButtonCriteria);
         }
 
         ///<summary>

@@ -187,6 +187,7 @@ namespace DalvoTia
                         return;
                     }
 
+                    bool fNew = this._iId == -1;
                     // _Razdel decides which entry type is created or loaded; each branch writes
                     // the shared fields plus its own type-specific ones.
                     switch (_Razdel.EnumRazdelImu)
@@ -447,6 +448,15 @@ namespace DalvoTia
                                 _FlagOK = true;
                             }
                             break;
+                    }
+
+                    // Документы, добавленные в новую карточку до ее сохранения, привязываются к ней
+                    if (fNew && _FlagOK)
+                    {
+                        set_Imu card = Session.GetObjectByKey<set_Imu>(this._iId);
+                        foreach (set_DocumentImuIn doc in new XPCollection<set_DocumentImuIn>(Session, new NullOperator("Imu"))) { doc.Imu = card; doc.Save(); }
+                        foreach (set_DocumentImuChange doc in new XPCollection<set_DocumentImuChange>(Session, new NullOperator("Imu"))) { doc.Imu = card; doc.Save(); }
+                        foreach (set_DocumentImuOut doc in new XPCollection<set_DocumentImuOut>(Session, new NullOperator("Imu"))) { doc.Imu = card; doc.Save(); }
                     }
                 }
                 catch (Exception ex)

@@ -146,7 +146,7 @@ namespace DalvoTia
         private DevExpress.XtraEditors.TextEdit txtO_OPF;
         private DevExpress.XtraEditors.DateEdit dateO_RegTime;
         private SimpleButton btnMap;
-        private IContainer components = null;
+        //private IContainer components = null;
         public DevExpress.XtraEditors.TextEdit txtND_KadastrNumber;
         private SimpleButton btnMapOld;
         private DateEdit dateND_DateIzgotov;
@@ -450,6 +450,7 @@ namespace DalvoTia
                                 calcCenaOstat.Value = oImuDvijCurrent.CenaOstat;
                                 calcD_Kolvo.Value = oImuDvijCurrent.Kolvo;
                                 calcD_SrokIspolz.Value = oImuDvijCurrent.SrokIspolz;
+                                calcEditUnitCost.Value = oImuDvijCurrent.UnitCost;
 
                                 // Заполняем комбобоксы
                                 cmbTypeReestr.SelectedIndex = BVVGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(cmbTypeReestr.Properties.Items, oImuDvijCurrent.TypeReestr, (int)ESprGroup.TypeReestr, false);
@@ -488,8 +489,9 @@ namespace DalvoTia
                                 calcCenaBalans.Value = oImuOrgCurrent.CenaBalans;
                                 calcCenaOstat.Value = oImuOrgCurrent.CenaOstat;
                                 calcO_Chislennost.Value = oImuOrgCurrent.Chislennost;
-                                calcO_DolyaMO.Value = oImuOrgCurrent.DolyaMO;
-                                calcO_UstFond.Value = oImuOrgCurrent.UstFond;
+                                calcO_DolyaMO.Value = (decimal)oImuOrgCurrent.DolyaMO;
+                                calcO_UstFond.Value = (decimal)oImuOrgCurrent.UstFond;
+                                calcEditUnitCost.Value = oImuOrgCurrent.UnitCost;
                                 this.txtSvedeniya.Text = oImuOrgCurrent.Svedeniya;
                                 this.txtObremenenie.Text = oImuOrgCurrent.Obremenenie;
                                 this.txtOsnovaniePriobr.Text = oImuOrgCurrent.OsnovaniePriobr;

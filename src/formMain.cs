@@ -761,8 +761,8 @@ namespace DalvoTia
         }
 
         /// <summary>
-        /// Runs only while the history panel is shown; it clears the history grid and reads the
-        /// focused row's key.
+        /// Runs only while the history panel is shown; it shows the history rows of the focused
+        /// card.
         /// </summary>
         private void gridViewImu_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
@@ -783,6 +783,7 @@ namespace DalvoTia
             {
                 using (DevExpress.Xpo.Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer(""))
                 {
+                    this.gridControlHistory.DataSource = new DevExpress.Xpo.XPView(sess, typeof(set_ImuHistory), "date;user;fieldname;caption", new DevExpress.Data.Filtering.BinaryOperator("imu.Oid", Oid));
                     sess.Disconnect();
                 }
             }
@@ -1420,9 +1421,9 @@ namespace DalvoTia
         }
 
         /// <summary>
-        /// Moves each selected row into the chosen group, holder and section by deleting the old
-        /// card and creating a new object of the target type that copies the common fields and
-        /// document links; section-specific fields are not copied.
+        /// Moves each selected row into the chosen group and holder; into another section by deleting
+        /// the old card and creating a new object of the target type that copies the common fields
+        /// and document links (section-specific fields are not copied).
         /// </summary>
         private async void btnEditPodRazdel_Click(object sender, EventArgs e)
         {
@@ -1449,6 +1450,9 @@ namespace DalvoTia
                     if (Int32.TryParse(imuOid, out var id))
                     {
                         var imu = await session.GetObjectByKeyAsync<set_Imu>(id);
+                        // A move within the same section keeps the card with all its fields.
+                        if (imu.GetType().Name == (cmbImu.SelectedItem.Equals("Движимое имущество") ? "set_ImuDvij" : cmbImu.SelectedItem.Equals("Недвижимое имущество") ? "set_ImuNeDvij" : "set_ImuOrg"))
+                        { imu.PodRazdelImu = subsection; imu.Balansoderjatel = ob; imu.Save(); continue; }
                         // The old card is deleted before its copy is built; the values for the
                         // copy are still read from this in-memory instance.
                         if (imu is set_ImuOrg organization)
@@ -1579,6 +1583,7 @@ namespace DalvoTia
 
             // Reloads the property grid for the focused holder and tree node once every row is
             // processed.
+            _SelectedRows.Clear();
             gridViewBalansoderjatel_FocusedRowChanged(null, null);
 
         }

@@ -268,12 +268,9 @@ namespace DalvoTia
         public set_Document() { }
         public set_Document(Session session) : base(session) { }
 
-        /// <summary>
-        /// Throws NullReferenceException when TypeDocument is not set.
-        /// </summary>
         public override string ToString()
         {
-            return TypeDocument.Name + " №" + Number + " от " + Date.ToShortDateString();
+            return TypeDocument?.Name + " №" + Number + " от " + Date.ToShortDateString();
         }
     }
     /// <summary>

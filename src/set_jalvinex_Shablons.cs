@@ -7,7 +7,7 @@ namespace DalvoTia
     /// View template; the enumeration and detail rows link to it through root_g_id matching g_id,
     /// not through an association.
     /// </summary>
-    public class set_SprShablonView : XPObject
+    public partial class set_SprShablonView : XPObject
     {
         public string g_id;
 

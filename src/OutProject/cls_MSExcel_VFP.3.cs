@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SOLRILIA.Common;
-using SOLRILIA.ReportEngine;
 
 namespace DalvoTia.OutProject
 {
@@ -68,7 +66,7 @@ namespace DalvoTia.OutProject
           }
 
           //îòêðûâàåì ðàáî÷óþ êíèãó
-          Microsoft.Office.Interop.Excel.Application oXLTMP = (Microsoft.Office.Interop.Excel.Application)System.Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+          Microsoft.Office.Interop.Excel.Application oXLTMP = (Microsoft.Office.Interop.Excel.Application)System.Activator.CreateInstance(typeof(Microsoft.Office.Interop.Excel.Application));
           oXLTMP.Workbooks.Open(cNameTmpExcel, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
           //áåðåì åæå àêòèâíûé ëèñò
           Microsoft.Office.Interop.Excel.Worksheet oSheetTMP = (Microsoft.Office.Interop.Excel.Worksheet)oXLTMP.ActiveWorkbook.Sheets[1];

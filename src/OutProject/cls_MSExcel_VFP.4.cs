@@ -3,7 +3,7 @@ namespace DalvoTia.OutProject {
     using System.Data;
     using System.Runtime.CompilerServices;
     using Microsoft.Office.Interop.Excel;
-    using SOLRILIAGlobal;
+    using static SOLRILIAGlobal;
     
     
     partial class cls_MSExcel_VFP {

@@ -223,7 +223,7 @@ namespace DalvoTia.OutProject
             try
             {
                     result = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
-                        Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                        typeof(Microsoft.Office.Interop.Excel.Application));
 
                 result.DisplayAlerts = false;
                 if (cFileName == string.Empty)
@@ -347,8 +347,8 @@ namespace DalvoTia.OutProject
                 oExcel.UserControl = true;
                 // Only this local reference to Excel is dropped. m_oExcel still points to the
                 // visible instance and is what gets returned.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(oExcel.ActiveWorkbook);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(oExcel.Workbooks);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oExcel.ActiveWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oExcel.ActiveWorkbook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oExcel.Workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oExcel.Workbooks);
                 oExcel = null;
             }
 

@@ -79,7 +79,7 @@ namespace DalvoTia.OutProject
             _out_dir = out_dir;
             try
             {
-                Type objClassType = Type.GetTypeFromProgID("Word.Application");
+                Type objClassType = typeof(Microsoft.Office.Interop.Word.Application);
                 //Create the Word Application Object
                 wordApp = Activator.CreateInstance(objClassType);
                 IsSuccesLast = true;

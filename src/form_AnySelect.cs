@@ -1,0 +1,162 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+
+namespace DalvoTia
+{
+    /// <summary>
+    /// Выбор записи любого типа из списка (тип, поля, сортировка задаются вызывающим)
+    /// </summary>
+    public class form_AnySelect : XtraForm
+    {
+        private DevExpress.XtraGrid.GridControl gridControlSelect;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewSelect;
+        private System.Windows.Forms.Panel panelButtons;
+        private LabelControl lblComment;
+        private SimpleButton btnSelect;
+        private SimpleButton btnCancel;
+
+        private Type _Type;
+        private string _SelectFields = "Oid";
+        private string _FieldId = "Oid";
+        private string _FieldComment = string.Empty;
+        private SortingCollection _Sorting;
+        private int _EditFormVariant = -1;
+        private int _iSprVariant;
+
+        private int _iId;
+        private bool _FlagOK;
+
+        /// <summary>
+        /// Выбранная запись
+        /// </summary>
+        public int Id
+        {
+            get { return _iId; }
+        }
+
+        /// <summary>
+        /// Запись выбрана
+        /// </summary>
+        public bool FlagOK
+        {
+            get { return _FlagOK; }
+        }
+
+        /// <summary>
+        /// id - текущая запись для позиционирования (-1 - нет)
+        /// </summary>
+        public form_AnySelect(int id, int iSprVariant = -1)
+        {
+            InitializeComponent();
+            _iId = id;
+            _iSprVariant = iSprVariant;
+            _FlagOK = false;
+        }
+
+        public void Set_Type(Type type) { _Type = type; }
+        public void Set_SelectFields(string fields) { _SelectFields = fields; }
+        public void Set_FieldId(string field) { _FieldId = field; }
+        public void Set_FieldComment(string field) { _FieldComment = field; }
+        public void Set_Size(int w, int h) { this.Size = new System.Drawing.Size(w, h); }
+        public void Set_Sorting(SortingCollection sort) { _Sorting = sort; }
+        public void Set_EditFormVariant(int variant) { _EditFormVariant = variant; }
+
+        private void InitializeComponent()
+        {
+            this.gridControlSelect = new DevExpress.XtraGrid.GridControl();
+            this.gridViewSelect = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.panelButtons = new System.Windows.Forms.Panel();
+            this.lblComment = new LabelControl();
+            this.btnSelect = new SimpleButton();
+            this.btnCancel = new SimpleButton();
+            this.SuspendLayout();
+            this.gridControlSelect.Dock = DockStyle.Fill;
+            this.gridControlSelect.MainView = this.gridViewSelect;
+            this.gridControlSelect.Name = "gridControlSelect";
+            this.gridControlSelect.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewSelect });
+            this.gridViewSelect.GridControl = this.gridControlSelect;
+            this.gridViewSelect.Name = "gridViewSelect";
+            this.gridViewSelect.OptionsBehavior.Editable = false;
+            this.gridViewSelect.OptionsView.ShowGroupPanel = false;
+            this.gridViewSelect.DoubleClick += new EventHandler(this.gridViewSelect_DoubleClick);
+            this.gridViewSelect.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridViewSelect_FocusedRowChanged);
+            this.panelButtons.Dock = DockStyle.Bottom;
+            this.panelButtons.Height = 36;
+            this.lblComment.Location = new System.Drawing.Point(6, 10);
+            this.btnSelect.Text = "Выбрать";
+            this.btnSelect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnSelect.Click += new EventHandler(this.btnSelect_Click);
+            this.btnCancel.Text = "Закрыть";
+            this.btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnSelect.Size = this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.panelButtons.Controls.Add(this.lblComment);
+            this.panelButtons.Controls.Add(this.btnSelect);
+            this.panelButtons.Controls.Add(this.btnCancel);
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(600, 480);
+            this.Controls.Add(this.gridControlSelect);
+            this.Controls.Add(this.panelButtons);
+            this.MinimizeBox = false;
+            this.Name = "form_AnySelect";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = " Выбор";
+            this.Load += new EventHandler(this.form_AnySelect_Load);
+            this.Resize += new EventHandler(this.form_AnySelect_Resize);
+            this.ResumeLayout(false);
+        }
+
+        private void form_AnySelect_Resize(object sender, EventArgs e)
+        {
+            this.btnCancel.Location = new System.Drawing.Point(this.panelButtons.Width - 81, 6);
+            this.btnSelect.Location = new System.Drawing.Point(this.panelButtons.Width - 162, 6);
+        }
+
+        private void form_AnySelect_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                form_AnySelect_Resize(null, null);
+                Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer();
+                XPView view = new XPView(sess, _Type, _SelectFields, null);
+                if (_Sorting != null) view.Sorting = _Sorting;
+                gridControlSelect.DataSource = view;
+                gridViewSelect.Columns[_FieldId].Visible = false;
+                if (_iId != -1) gridViewSelect.FocusedRowHandle = gridViewSelect.LocateByValue(_FieldId, _iId);
+                gridViewSelect_FocusedRowChanged(null, null);
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Комментарий текущей записи - внизу формы
+        /// </summary>
+        private void gridViewSelect_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            int handle = gridViewSelect.FocusedRowHandle;
+            lblComment.Text = (handle < 0 || string.IsNullOrEmpty(_FieldComment)) ? string.Empty
+                : Convert.ToString(gridViewSelect.GetRowCellValue(handle, _FieldComment));
+        }
+
+        private void btnSelect_Click(object sender, EventArgs e)
+        {
+            int handle = gridViewSelect.FocusedRowHandle;
+            if (handle < 0) return;
+            _iId = Convert.ToInt32(gridViewSelect.GetRowCellValue(handle, _FieldId));
+            _FlagOK = true;
+            this.Close();
+        }
+
+        private void gridViewSelect_DoubleClick(object sender, EventArgs e)
+        {
+            btnSelect_Click(null, null);
+        }
+    }
+}
