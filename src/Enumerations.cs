@@ -8,7 +8,7 @@ namespace DalvoTia
         FormKontragent = (int)cls_App.SprVariants.Spr_EnumTypeKontragent,   // типы контрагентов
         FormMunUchr = (int)cls_App.SprVariants.Spr_SprEnumHarakt,           // виды контрагентов
         PropertyCategory = (int)cls_App.SprVariants.Spr_Division,           // группы контрагентов
-        TypeAgreement = (int)cls_App.SprVariants.Spr_Type,                  // типы договоров
+        TypeAgreement = (int)cls_App.SprVariants.Spr_SprEnumObjektArendi,   // типы договоров
         Property = (int)cls_App.SprVariants.Spr_RegimUseImugestva,          // право собственности
         OPF = (int)cls_App.SprVariants.Spr_EnumOKOPF                        // организационно-правовые формы
     }

@@ -152,7 +152,7 @@ namespace DalvoTia
 
                 AutoUpdaterDotNET.AutoUpdater.Mandatory = true;
 
-                AutoUpdaterDotNET.AutoUpdater.Start("ftp://203.0.113.10:80/other/PropertyRetirement/PropertyRetirement.Update.xml",
+                AutoUpdaterDotNET.AutoUpdater.Start(BVVGlobal.oApp.AppParam.Service_to_Updates,
                    new System.Net.NetworkCredential("ftpuser", "ftppassword"),System.Reflection.Assembly.GetExecutingAssembly());
             });
         }

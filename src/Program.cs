@@ -15,6 +15,8 @@ namespace DalvoTia
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // заставка закрывается сама по таймеру (пока идет загрузка и вход)
+            new DXReestrImu.WelcomeForm().Show();
             _mainForm = new Form1();
             Application.Run(_mainForm);
         }

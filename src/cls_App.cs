@@ -35,13 +35,13 @@ namespace DalvoTia
             Spr_SprEnumHarakt = 13,         // виды контрагентов
             Spr_Division = 14,              // группы контрагентов
             Spr_Orientation = 15,           // статусы контрагентов
-            Spr_Type = 16,                  // типы договоров
+            Spr_SprEnumObjektArendi = 16,   // типы договоров
             Spr_MOL = 17,
             Spr_Podrazdelenie = 18,
             Spr_NeDvijImu = 19,
             Spr_RegimUseImugestva = 20,     // право пользования (собственность)
             Spr_EnumOKOPF = 21,             // организационно-правовые формы
-            Spr_SprEnumObjektArendi = 22,
+            Spr_Type = 22,                  // типы документов
             Spr_DocFileExtension = 23,
             Spr_FileType = 24,
             Spr_TypesOfPayment = 25,

@@ -178,7 +178,8 @@ namespace DalvoTia
             this.comboForm.Location = new System.Drawing.Point(602, 9);
             this.comboForm.Name = "comboForm";
             this.comboForm.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.comboForm.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.comboForm.Size = new System.Drawing.Size(250, 20);
             this.comboForm.TabIndex = 7;

@@ -264,7 +264,7 @@ namespace DalvoTia
                     List<int> all = new List<int>();
                     set_UchZumoHistory _Uch = sess.GetObjectByKey<set_UchZumoHistory>(this._Id);
                     int probel = -1;
-                    for (int i = 0; i < _Uch.vlad.Length; i++)
+                    for (int i = 0; i < (_Uch.vlad ?? "").Length; i++)
                     {
                         if (_Uch.vlad.Substring(i, 1) == " ")
                         {
@@ -295,10 +295,9 @@ namespace DalvoTia
                         _Uch = sess.GetObjectByKey<set_VladZumo>(this.gridViewVlad.GetRowCellValue(rc, "Oid"));
                         // Share shown as numerator/denominator, for example 1/2.
                         this.gridViewVlad.SetRowCellValue(rc, "dol", _Uch.dolch.ToString() + "/" + _Uch.dolzn.ToString());
-                        // Surname plus initials, for example "Petrov A.B.". This needs non-empty
-                        // first name and patronymic, because Substring(0, 1) throws on an empty
-                        // string.
-                        this.gridViewVlad.SetRowCellValue(rc, "p", _Uch.p.names + " " + _Uch.p.namef.Substring(0, 1) + "." + _Uch.p.namet.Substring(0, 1) + ".");
+                        // Surname plus initials, for example "Petrov A.B."; a legal entity shows
+                        // its name.
+                        this.gridViewVlad.SetRowCellValue(rc, "p", _Uch.p.fizur ? _Uch.p.names + " " + (_Uch.p.namef + " ").Substring(0, 1) + "." + (_Uch.p.namet + " ").Substring(0, 1) + "." : _Uch.p.name);
                         this.gridViewVlad.SetRowCellValue(rc, "pravo", (_Uch.pravo == null ? string.Empty : _Uch.pravo.ToString()));
                         this.gridViewVlad.SetRowCellValue(rc, "regdate", (_Uch.regdate == DateTime.MinValue ? string.Empty : _Uch.regdate.ToShortDateString()));
                         // Both "no date" markers are shown blank, the same ones the active filter
@@ -393,6 +392,7 @@ namespace DalvoTia
                     // calculator is cut off.
                     _Uch.orrast = (int)this.calcOrrast.Value;
                     _Uch.ornapr = (this.comboOrnapr.SelectedItem == null ? null : sess.GetObjectByKey<set_SprZumo>(((set_SprZumo)this.comboOrnapr.SelectedItem).Oid));
+                    _Uch.oredizm = (this.comboOredizm.SelectedItem == null ? null : sess.GetObjectByKey<set_SprZumo>(((set_SprZumo)this.comboOredizm.SelectedItem).Oid));
                     _Uch.oropr = this.memoOropr.Text;
                     _Uch.dkk = this.textDkk.Text;
                     // The address fields are copied into the plot's own address object rather than
@@ -423,6 +423,7 @@ namespace DalvoTia
                     _UchHistory.orname = this.textOrname.Text;
                     _UchHistory.orrast = (int)this.calcOrrast.Value;
                     _UchHistory.ornapr = (this.comboOrnapr.SelectedItem == null ? null : sess.GetObjectByKey<set_SprZumo>(((set_SprZumo)this.comboOrnapr.SelectedItem).Oid));
+                    _UchHistory.oredizm = _Uch.oredizm;
                     _UchHistory.oropr = this.memoOropr.Text;
                     _UchHistory.dkk = this.textDkk.Text;
                     if(this._Adres!=null)
@@ -690,7 +691,7 @@ namespace DalvoTia
                     form.ShowDialog();
 
                     if (form.Id > -1)
-                        this.comboKatzemKod.EditValue = sess.GetObjectByKey<set_SprZumo>(form.Id);
+                        this.comboKatzemKod.EditValue = sess.GetObjectByKey<set_SprZumo>(form.Id)?.kod;
                 }
                 catch (Exception ex)
                 {

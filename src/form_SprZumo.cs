@@ -30,9 +30,9 @@ namespace DalvoTia
 
         private string _Type;
         public string Type { get { return _Type; } }
-        private int _Id;
+        private int _Id = -1;
         /// <summary>
-        /// Key of the chosen entry, read by the caller after the dialog closes; 0 means nothing was
+        /// Key of the chosen entry, read by the caller after the dialog closes; -1 means nothing was
         /// picked.
         /// </summary>
         public int Id { get { return _Id; } }
@@ -166,7 +166,7 @@ namespace DalvoTia
             {
                 using (Session session = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer("", false))
                 {
-                    // Id stays 0 until a row is chosen; the button's DialogResult is Cancel, so
+                    // Id stays -1 until a row is chosen; the button's DialogResult is Cancel, so
                     // the caller learns of a pick only through Id, never through the dialog
                     // result. With no focused row the cast of null throws, the catch shows the
                     // error, and the form stays open.

@@ -37,6 +37,7 @@ namespace DevExpress.Xpo
         private readonly List<object> _added = new List<object>();
         private List<object> _visible;
         private bool _loaded;
+        private int _deleteCount;
         private CriteriaOperator _criteria, _filter;
         private SortingCollection _sorting;
         private readonly XPBaseObject _owner;
@@ -113,9 +114,10 @@ namespace DevExpress.Xpo
                     _loaded = true;
                     _visible = null;
                 }
-                if (_visible == null)
+                if (_visible == null || _deleteCount != Session.DeleteCount)
                 {
-                    var objs = _items.Cast<XPBaseObject>().Where(o => Evaluator.Fit(_filter, o));
+                    _deleteCount = Session.DeleteCount;
+                    var objs = _items.Cast<XPBaseObject>().Where(o => (SelectDeleted || !o.IsDeleted) && Evaluator.Fit(_filter, o));
                     _visible = Session.Sort(objs, _sorting, null).Cast<object>().ToList();
                 }
                 return _visible;

@@ -121,6 +121,13 @@ namespace DevExpress.Data.Filtering
         public CriteriaOperator Operand { get; set; }
     }
 
+    public class NullOperator : UnaryOperator
+    {
+        public NullOperator() : base(UnaryOperatorType.IsNull, (CriteriaOperator)null) { }
+        public NullOperator(string propertyName) : base(UnaryOperatorType.IsNull, propertyName) { }
+        public NullOperator(CriteriaOperator operand) : base(UnaryOperatorType.IsNull, operand) { }
+    }
+
     public class NotOperator : UnaryOperator
     {
         public NotOperator() : base(UnaryOperatorType.Not, (CriteriaOperator)null) { }

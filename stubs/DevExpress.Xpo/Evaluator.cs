@@ -78,7 +78,7 @@ namespace DevExpress.Xpo
             {
                 if (cur == null) return null;
                 var xp = cur as XPBaseObject;
-                if (xp != null) cur = xp.ClassInfo.GetMember(part).GetValue(cur);
+                if (xp != null) cur = xp.GetMemberValue(part);
                 else
                 {
                     var pi = cur.GetType().GetProperty(part);

@@ -56,6 +56,7 @@ namespace DevExpress.Xpo.Metadata
         private static readonly Dictionary<Type, XPClassInfo> _classes = new Dictionary<Type, XPClassInfo>();
         private static readonly object _sync = new object();
         private static int _scannedAssemblies;
+        private static List<XPClassInfo> _list;
 
         public XPClassInfo GetClassInfo(object theObject)
         {
@@ -79,6 +80,7 @@ namespace DevExpress.Xpo.Metadata
                 {
                     ci = new XPClassInfo(this, classType);
                     _classes[classType] = ci;
+                    _list = null;
                 }
                 return ci;
             }
@@ -90,7 +92,7 @@ namespace DevExpress.Xpo.Metadata
             get
             {
                 Scan();
-                lock (_sync) return _classes.Values.ToList();
+                lock (_sync) return _list ?? (_list = _classes.Values.ToList());
             }
         }
 
@@ -123,6 +125,7 @@ namespace DevExpress.Xpo.Metadata
         private readonly List<XPMemberInfo> _own = new List<XPMemberInfo>();
         private readonly List<XPMemberInfo> _collections = new List<XPMemberInfo>();
         private List<XPMemberInfo> _all;
+        private Dictionary<string, XPMemberInfo> _byName;
 
         internal static bool IsPersistentType(Type t)
         {
@@ -205,7 +208,14 @@ namespace DevExpress.Xpo.Metadata
 
         public XPMemberInfo FindMember(string name)
         {
-            return Members.FirstOrDefault(m => m.Name == name);
+            if (_byName == null)
+            {
+                var d = new Dictionary<string, XPMemberInfo>();
+                foreach (var m in Members) d[m.Name] = m;
+                _byName = d;
+            }
+            XPMemberInfo r;
+            return _byName.TryGetValue(name, out r) ? r : null;
         }
 
         public XPMemberInfo GetMember(string name)

@@ -46,9 +46,16 @@ namespace DevExpress.Xpo
         public virtual void Delete() { Session.Delete(this); }
         public void Reload() { Session.Reload(this); }
 
+        /// <summary>Значение члена по имени (постоянного или любого открытого свойства/поля класса).</summary>
         public object GetMemberValue(string propertyName)
         {
-            return ClassInfo.GetMember(propertyName).GetValue(this);
+            var m = ClassInfo.FindMember(propertyName);
+            if (m != null) return m.GetValue(this);
+            var p = GetType().GetProperty(propertyName);
+            if (p != null) return p.GetValue(this, null);
+            var f = GetType().GetField(propertyName);
+            if (f != null) return f.GetValue(this);
+            throw new InvalidOperationException("The '" + propertyName + "' member is not found in " + GetType().FullName);
         }
 
         public void SetMemberValue(string propertyName, object newValue)

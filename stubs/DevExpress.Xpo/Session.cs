@@ -250,7 +250,8 @@ namespace DevExpress.Xpo
             {
                 object id = ValueConverter.ChangeType(row[0], key.MemberType);
                 XPBaseObject o;
-                if (_objects.TryGetValue(MapKey(c, id), out o) && !refresh) { result.Add(o); continue; }
+                // Объект из карты перечитывается, если в нём нет несохранённых изменений (только что прочитанные не трогаются).
+                if (_objects.TryGetValue(MapKey(c, id), out o) && !refresh && (o.Snapshot == null || !IsUnchanged(o))) { result.Add(o); continue; }
                 if (o == null)
                 {
                     o = (XPBaseObject)c.CreateNewObject(this);
@@ -287,7 +288,7 @@ namespace DevExpress.Xpo
                     foreach (var g in batch.GroupBy(t => t.Item2.ReferenceType.Root))
                     {
                         var missing = g.Select(t => NormalizeKey(g.Key, t.Item3)).Distinct().Where(id => !_objects.ContainsKey(MapKey(g.Key, id))).ToList();
-                        if (missing.Count > 0) LoadByKeysNoResolve(g.Key, missing);
+                        if (missing.Count > 0) LoadByKeys(g.Key, missing, false);
                         foreach (var t in g)
                         {
                             XPBaseObject target;
@@ -302,8 +303,6 @@ namespace DevExpress.Xpo
             finally { _resolving = false; }
         }
 
-        private void LoadByKeysNoResolve(XPClassInfo root, List<object> keys) { LoadByKeys(root, keys, false); }
-
         public void Reload(object theObject)
         {
             var o = (XPBaseObject)theObject;
@@ -312,6 +311,11 @@ namespace DevExpress.Xpo
         #endregion
 
         #region Запись
+        private static bool IsUnchanged(XPBaseObject o)
+        {
+            return Values(o).All(v => ValueConverter.DbEquals(v.Value, o.Snapshot[v.Key]));
+        }
+
         private static Dictionary<string, object> Values(XPBaseObject o)
         {
             return o.ClassInfo.PersistentProperties.ToDictionary(m => m.Name, m => ValueConverter.ToDb(m.GetValue(o), m));
@@ -335,8 +339,8 @@ namespace DevExpress.Xpo
         internal void SaveObject(XPBaseObject o, HashSet<XPBaseObject> visited)
         {
             if (o == null || !visited.Add(o) || o.IsDeleted) return;
-            if (o.Session != null && o.Session != this) { o.Session.SaveObject(o, visited); return; }
-            if (o.Session == null) o.AttachSession(this);
+            if (o.Session != this && !o.IsNewObject && o.Session != null) { o.Session.SaveObject(o, visited); return; }
+            o.AttachSession(this);
             var ci = o.ClassInfo;
             var store = Store;
             store.EnsureSchema(ci);
@@ -386,7 +390,7 @@ namespace DevExpress.Xpo
             _objects[MapKey(ci, key.GetValue(o))] = o;
             foreach (var coll in o.LoadedCollections)
                 foreach (XPBaseObject item in coll.Materialized.ToList())
-                    if (item.IsNewObject || !Values(item).All(v => ValueConverter.DbEquals(v.Value, item.Snapshot[v.Key]))) SaveObject(item, visited);
+                    if (item.IsNewObject || !IsUnchanged(item)) SaveObject(item, visited);
         }
 
         /// <summary>Помечает объект удалённым (GCRecord); строка остаётся до PurgeDeletedObjects.</summary>
@@ -405,7 +409,11 @@ namespace DevExpress.Xpo
                     + SQLiteConnectionProvider.Q(root.KeyProperty.Name) + " = @p1", gc, o.ClassInfo.KeyProperty.GetValue(o));
             }
             o.GCRecordValue = gc;
+            DeleteCount++;
         }
+
+        /// <summary>Счётчик удалений: коллекции сеанса после удаления перестают показывать удалённые объекты.</summary>
+        internal int DeleteCount { get; private set; }
 
         public void Delete(ICollection objects)
         {

@@ -23,10 +23,20 @@ namespace DevExpress.Xpo.DB
     public class SQLiteConnectionProvider : IDataStore
     {
         public const string XpoProviderTypeString = "SQLite";
-        private static readonly Dictionary<string, SqliteConnection> _connections = new Dictionary<string, SqliteConnection>();
-        private static readonly Dictionary<string, HashSet<string>> _ensured = new Dictionary<string, HashSet<string>>();
-        private readonly SqliteConnection _conn;
-        private int _tranDepth;
+
+        /// <summary>Общее состояние файла базы: соединение, проверенные классы, глубина транзакции.</summary>
+        private class FileState
+        {
+            public SqliteConnection Conn;
+            public readonly HashSet<string> Done = new HashSet<string>();
+            public int TranDepth;
+        }
+
+        private static readonly Dictionary<string, FileState> _files = new Dictionary<string, FileState>();
+        private readonly FileState _state;
+        private SqliteConnection _conn { get { return _state.Conn; } }
+        private HashSet<string> _done { get { return _state.Done; } }
+        private int _tranDepth { get { return _state.TranDepth; } set { _state.TranDepth = value; } }
 
         public static string GetConnectionString(string database)
         {
@@ -38,13 +48,12 @@ namespace DevExpress.Xpo.DB
             AutoCreateOption = autoCreateOption;
             if (Path.DirectorySeparatorChar == '/') database = database.Replace('\\', '/');
             FileName = Path.GetFullPath(database);
-            lock (_connections)
+            lock (_files)
             {
-                if (!_connections.TryGetValue(FileName, out _conn))
+                if (!_files.TryGetValue(FileName, out _state))
                 {
-                    _conn = new SqliteConnection("Data Source=" + FileName + ";Version=3");
-                    _connections[FileName] = _conn;
-                    _ensured[FileName] = new HashSet<string>();
+                    _state = new FileState { Conn = new SqliteConnection("Data Source=" + FileName + ";Version=3") };
+                    _files[FileName] = _state;
                 }
             }
         }
@@ -56,6 +65,12 @@ namespace DevExpress.Xpo.DB
         {
             lock (_conn)
             {
+                // Файл удалён (например, база пересоздана): соединение открывается заново, схема проверяется снова.
+                if (_conn.State == System.Data.ConnectionState.Open && _tranDepth == 0 && !File.Exists(FileName))
+                {
+                    _conn.Close();
+                    lock (_done) _done.Clear();
+                }
                 if (_conn.State != System.Data.ConnectionState.Open) _conn.Open();
                 return action(_conn);
             }
@@ -130,10 +145,9 @@ namespace DevExpress.Xpo.DB
         /// <summary>Создаёт недостающие таблицы и колонки класса, его предков и подклассов.</summary>
         internal void EnsureSchema(XPClassInfo ci)
         {
-            var done = _ensured[FileName];
-            lock (done) if (done.Contains(ci.FullName)) return;
+            lock (_done) if (_done.Contains(ci.FullName)) return;
             foreach (var c in ci.Chain.Concat(ci.Hierarchy).Distinct()) EnsureTable(c);
-            lock (done) done.Add(ci.FullName);
+            lock (_done) _done.Add(ci.FullName);
         }
 
         private void EnsureTable(XPClassInfo c)

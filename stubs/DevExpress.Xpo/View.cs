@@ -34,6 +34,7 @@ namespace DevExpress.Xpo
     public class XPView : IList, ITypedList
     {
         private List<ViewRecord> _records;
+        private PropertyDescriptorCollection _descriptors;
         private CriteriaOperator _criteria;
         private SortingCollection _sorting = new SortingCollection();
         private bool _selectDeleted;
@@ -70,7 +71,7 @@ namespace DevExpress.Xpo
             return vp;
         }
 
-        public void Reload() { _records = null; }
+        public void Reload() { _records = null; _descriptors = null; }
 
         private List<ViewRecord> Records
         {
@@ -96,8 +97,10 @@ namespace DevExpress.Xpo
         {
             get
             {
-                return new PropertyDescriptorCollection(Properties.Select((p, i) =>
-                    (PropertyDescriptor)new ViewRecordDescriptor(p.Name, i, Evaluator.GetExpressionType(p.Property, ObjectClassInfo))).ToArray());
+                if (_descriptors == null || _descriptors.Count != Properties.Count)
+                    _descriptors = new PropertyDescriptorCollection(Properties.Select((p, i) =>
+                        (PropertyDescriptor)new ViewRecordDescriptor(p.Name, i, Evaluator.GetExpressionType(p.Property, ObjectClassInfo))).ToArray());
+                return _descriptors;
             }
         }
 
@@ -134,6 +137,7 @@ namespace DevExpress.Xpo
         public object GetObject() { return _object; }
 
         public object this[int index] { get { return _values[index]; } }
+        internal void SetValue(int index, object value) { _values[index] = value; }
         public object this[string name]
         {
             get
@@ -164,12 +168,13 @@ namespace DevExpress.Xpo
         private readonly Type _type;
         public ViewRecordDescriptor(string name, int index, Type type) : base(name, null) { _index = index; _type = type; }
         public override Type ComponentType { get { return typeof(ViewRecord); } }
-        public override bool IsReadOnly { get { return true; } }
+        public override bool IsReadOnly { get { return false; } }
         public override Type PropertyType { get { return _type; } }
         public override bool CanResetValue(object component) { return false; }
         public override object GetValue(object component) { return ((ViewRecord)component)[_index]; }
         public override void ResetValue(object component) { }
-        public override void SetValue(object component, object value) { throw new NotSupportedException(); }
+        /// <summary>Значение меняется только в строке представления (в базу не пишется).</summary>
+        public override void SetValue(object component, object value) { ((ViewRecord)component).SetValue(_index, value); }
         public override bool ShouldSerializeValue(object component) { return false; }
     }
 }

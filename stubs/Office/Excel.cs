@@ -337,7 +337,7 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public object get_Value(object RangeValueDataType) => Value;
+        public dynamic get_Value(object RangeValueDataType) => Value;
         public void set_Value(object RangeValueDataType, object value) { Value = value; }
 
         // ---- search ----
@@ -557,24 +557,22 @@ namespace Microsoft.Office.Interop.Excel
     /// <summary>Cell styles made by the stand-in, kept so that one change makes one style.</summary>
     internal static class StyleCache
     {
-        static readonly Dictionary<(IWorkbook, short, string), ICellStyle> made = new Dictionary<(IWorkbook, short, string), ICellStyle>();
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IWorkbook, Dictionary<(short, string), ICellStyle>> made =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<IWorkbook, Dictionary<(short, string), ICellStyle>>();
 
-        internal static ICellStyle With(IWorkbook wb, ICellStyle style, string key, Action<ICellStyle> change)
+        static ICellStyle Make(IWorkbook wb, ICellStyle style, string key, Action<ICellStyle> change)
         {
-            if (made.TryGetValue((wb, style.Index, key), out var st)) return st;
+            var styles = made.GetOrCreateValue(wb);
+            if (styles.TryGetValue((style.Index, key), out var st)) return st;
             st = wb.CreateCellStyle();
             st.CloneStyleFrom(style);
-            change(st);
-            return made[(wb, style.Index, key)] = st;
+            change?.Invoke(st);
+            return styles[(style.Index, key)] = st;
         }
 
-        internal static ICellStyle Clone(IWorkbook from, ICellStyle style, IWorkbook to)
-        {
-            if (made.TryGetValue((to, style.Index, "from:" + from.GetHashCode()), out var st)) return st;
-            st = to.CreateCellStyle();
-            st.CloneStyleFrom(style);
-            return made[(to, style.Index, "from:" + from.GetHashCode())] = st;
-        }
+        internal static ICellStyle With(IWorkbook wb, ICellStyle style, string key, Action<ICellStyle> change) => Make(wb, style, key, change);
+
+        internal static ICellStyle Clone(IWorkbook from, ICellStyle style, IWorkbook to) => Make(to, style, "from:" + from.GetHashCode(), null);
     }
 
     /// <summary>Font of the cells of a range: read from the first cell, written to every cell.</summary>

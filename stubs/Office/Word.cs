@@ -238,7 +238,7 @@ namespace Microsoft.Office.Interop.Word
     /// <summary>Reading and writing the RTF source: tokens, visible characters, table cells.</summary>
     internal static class Rtf
     {
-        internal static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+        internal static readonly Encoding Latin1 = Encoding.GetEncoding(28591), Cyrillic = Encoding.GetEncoding(1251);
         internal const string Empty = "{\\rtf1\\ansi\\ansicpg1251\\deff0{\\fonttbl{\\f0 Times New Roman;}}\\f0\\fs24\\par }";
 
         /// <summary>The file's RTF; plain text is made into RTF.</summary>
@@ -268,7 +268,7 @@ namespace Microsoft.Office.Interop.Word
 
         internal struct Token { public int Start, End; public string Word; public char Char; public bool Group; }
 
-        /// <summary>Control words (Word set), characters (Char set, '\0' for none), and skipped groups ({\* ...}, font tables ...).</summary>
+        /// <summary>Control words (Word set), characters (Char set, '\0' for none; \'xx read as cp1251), and skipped groups ({\* ...}, font tables ...).</summary>
         internal static List<Token> Tokens(string s, int from, int to)
         {
             var list = new List<Token>();
@@ -298,7 +298,7 @@ namespace Microsoft.Office.Interop.Word
                     else if (n == '\'' && i + 3 < to)
                     {
                         byte b = Convert.ToByte(s.Substring(i + 2, 2), 16);
-                        list.Add(new Token { Start = i, End = i + 4, Char = Encoding.GetEncoding(1251).GetString(new[] { b })[0] });
+                        list.Add(new Token { Start = i, End = i + 4, Char = Cyrillic.GetString(new[] { b })[0] });
                         i += 4;
                     }
                     else { list.Add(new Token { Start = i, End = i + 2, Char = n == '~' ? '\u00a0' : (n == '\\' || n == '{' || n == '}') ? n : '\0' }); i += 2; }

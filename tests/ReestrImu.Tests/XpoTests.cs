@@ -11,6 +11,7 @@ using Xunit;
 namespace ReestrImu.Tests
 {
     /// <summary>Сеансы XPO-замены на временном файле SQLite, как их открывает cls_Xpo.</summary>
+    [Collection("Globals")]
     public class XpoTests : IDisposable
     {
         private readonly string _file = Path.Combine(Path.GetTempPath(), "xpo-" + Guid.NewGuid().ToString("N") + ".s3db");

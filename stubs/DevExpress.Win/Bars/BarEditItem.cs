@@ -83,12 +83,14 @@ namespace DevExpress.XtraBars
 
         private ToolStripItem CreateEditor(BarPlace place)
         {
+            // in a drop-down menu the editor is wide enough to show a date and time
+            int width = place == BarPlace.Menu ? Math.Max(EditWidth, 180) : EditWidth;
             ToolStripItem host = null;
             Action show = null;
             if (Edit is RepositoryItemProgressBar)
             {
                 RepositoryItemProgressBar ri = (RepositoryItemProgressBar)Edit;
-                ToolStripProgressBar pb = new ToolStripProgressBar { AutoSize = false, Width = EditWidth };
+                ToolStripProgressBar pb = new ToolStripProgressBar { AutoSize = false, Width = width };
                 show = () =>
                 {
                     pb.Minimum = Math.Min(ri.Minimum, ri.Maximum);
@@ -101,7 +103,7 @@ namespace DevExpress.XtraBars
             else if (Edit is RepositoryItemComboBox)
             {
                 RepositoryItemComboBox ri = (RepositoryItemComboBox)Edit;
-                ToolStripComboBox cb = new ToolStripComboBox { AutoSize = false, Width = EditWidth };
+                ToolStripComboBox cb = new ToolStripComboBox { AutoSize = false, Width = width };
                 cb.DropDownStyle = ri.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
                 show = () =>
                 {
@@ -141,8 +143,8 @@ namespace DevExpress.XtraBars
             }
             else if (Edit is RepositoryItemDateEdit)
             {
-                DateTimePicker dtp = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = EditWidth };
-                ToolStripControlHost h = new ToolStripControlHost(dtp) { AutoSize = false, Width = EditWidth };
+                DateTimePicker dtp = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = width };
+                ToolStripControlHost h = new ToolStripControlHost(dtp) { AutoSize = false, Width = width };
                 show = () =>
                 {
                     if (!(editValue is DateTime)) return;

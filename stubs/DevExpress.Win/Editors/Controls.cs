@@ -117,14 +117,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 
-    public class ChangingEventArgs : System.ComponentModel.CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; private set; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     /// <summary>Элемент ComboBoxEdit; в Items хранится его Value.</summary>
     public class ComboBoxItem
     {

@@ -19,13 +19,11 @@ namespace DevExpress.XtraEditors
         protected object editValue;
         string toolTip;
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         public BaseEdit() : this(null) { }
         protected BaseEdit(RepositoryItem item)
         {
             properties = item ?? CreateProperties();
-            properties.OwnerEdit = this;
             properties.PropertiesChanged += (s, e) => { if (!IsDisposed) OnPropertiesChanged(); };
             properties.Appearance.Changed += (s, e) => { if (!IsDisposed) OnPropertiesChanged(); };
             SetStyle(ControlStyles.Selectable | ControlStyles.ContainerControl, true);
@@ -34,7 +32,6 @@ namespace DevExpress.XtraEditors
         protected virtual RepositoryItem CreateProperties() { return new RepositoryItem(); }
         protected virtual void OnPropertiesChanged() { }
         public RepositoryItem Properties { get { return properties; } }
-        public virtual string EditorTypeName { get { return properties.EditorTypeName; } }
 
         /// <summary>Значение редактора.</summary>
         [Bindable(true)]
@@ -44,11 +41,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(editValue, value) && (value == null || editValue == null || value.GetType() == editValue.GetType())) return;
-                var ch = new ChangingEventArgs(editValue, value);
-                EditValueChanging?.Invoke(this, ch);
-                properties.RaiseEditValueChanging(this, ch);
-                if (ch.Cancel) return;
-                editValue = ch.NewValue;
+                editValue = value;
                 UpdateDisplay();
                 OnEditValueChanged();
             }
@@ -73,13 +66,7 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
         public string ToolTip { get { return toolTip; } set { toolTip = value; toolTips.SetToolTip(this, value); } }
-        public string ToolTipTitle { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
         public bool ShowToolTips { get; set; } = true;
-        public BorderStyles BorderStyle { get { return properties.BorderStyle; } set { properties.BorderStyle = value; } }
-        public string ErrorText { get; set; }
-        public virtual bool DoValidate() { return true; }
-        public void Reset() { EditValue = null; }
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { OnPropertiesChanged(); }
@@ -98,14 +85,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindowsLogo }
-
     /// <summary>Поле ввода редактора (TextBox).</summary>
     public class TextBoxMaskBox : TextBox
     {
         public int MaskBoxSelectionStart { get { return SelectionStart; } set { SelectionStart = value; } }
         public int MaskBoxSelectionLength { get { return SelectionLength; } set { SelectionLength = value; } }
-        public string MaskBoxText { get { return Text; } set { Text = value; } }
     }
 
     /// <summary>Текстовый редактор: EditValue ⇄ Text.</summary>
@@ -134,12 +118,6 @@ namespace DevExpress.XtraEditors
             set { box.Text = value ?? ""; }
         }
 
-        public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
-        public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
-        public string SelectedText { get { return box.SelectedText; } set { box.SelectedText = value; } }
-        public void SelectAll() { box.SelectAll(); }
-        public void DeselectAll() { box.DeselectAll(); }
-        public void Select(int start, int length) { box.Select(start, length); }
 
         /// <summary>Текст редактора для значения.</summary>
         protected virtual string FormatValue(object value)
@@ -170,6 +148,8 @@ namespace DevExpress.XtraEditors
         {
             if (box == null) return;
             box.ReadOnly = TextReadOnly;
+            if (box.ReadOnly && !Properties.ReadOnly) box.BackColor = SystemColors.Window;
+            else if (!box.ReadOnly) box.ResetBackColor();
             box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             if (Properties.PasswordChar != '\0') box.PasswordChar = Properties.PasswordChar;
             box.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
@@ -456,7 +436,6 @@ namespace DevExpress.XtraEditors
             menu.Closed += (s, e) => BeginInvoke((Action)menu.Dispose);
             menu.Show(this, new Point(0, Height));
         }
-        public void ClosePopup() { }
     }
 
     /// <summary>Список с картинками: EditValue — Value выбранного ImageComboBoxItem.</summary>
@@ -487,11 +466,34 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
+        /// <summary>Строка приводится к дате (пустая — нет даты).</summary>
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                if (value is string str) value = ParseDate(str);
+                else if (value is DateTime d && d == DateTime.MinValue) value = null;
+                base.EditValue = value;
+            }
+        }
+
+        object ParseDate(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text)) return null;
+            DateTime d;
+            text = text.Trim();
+            if (DateTime.TryParseExact(text, Properties.DateFormat, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d;
+            if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d;
+            if (DateTime.TryParse(text, CultureInfo.GetCultureInfo("ru-RU"), DateTimeStyles.None, out d)) return d;
+            return null;
+        }
+
         [Browsable(false)]
         public DateTime DateTime
         {
             get { return editValue is DateTime d ? d : DateTime.MinValue; }
-            set { EditValue = value == DateTime.MinValue ? null : (object)value; }
+            set { EditValue = value; }
         }
 
         protected override bool FormatOnLeave { get { return true; } }
@@ -503,10 +505,7 @@ namespace DevExpress.XtraEditors
         protected override object ParseText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
-            DateTime d;
-            if (DateTime.TryParseExact(text.Trim(), Properties.DateFormat, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d;
-            if (DateTime.TryParse(text, CultureInfo.GetCultureInfo("ru-RU"), DateTimeStyles.None, out d)) return d;
-            return editValue;
+            return ParseDate(text) ?? editValue;
         }
 
         protected override bool IsPopupButton(EditorButton b) { return b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown; }
@@ -594,7 +593,6 @@ namespace DevExpress.XtraEditors
         readonly CheckBox check = new CheckBox();
         int updating;
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
 
         public CheckEdit() : this(null) { }
         public CheckEdit(RepositoryItem item) : base(item)
@@ -604,7 +602,6 @@ namespace DevExpress.XtraEditors
             {
                 if (updating == 0) SetEditValueFromUser(check.Checked ? Properties.ValueChecked : Properties.ValueUnchecked);
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
-                CheckStateChanged?.Invoke(this, EventArgs.Empty);
             };
             Forward(check);
             Controls.Add(check);
@@ -615,7 +612,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
 
         public bool Checked { get { return check.Checked; } set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; } }
-        public CheckState CheckState { get { return check.CheckState; } set { Checked = value == CheckState.Checked; } }
         public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
 
         protected override void UpdateDisplay()
@@ -749,7 +745,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties { get { return (RepositoryItemProgressBar)base.Properties; } }
         public int Position { get { return bar.Value; } set { EditValue = value; } }
         public void PerformStep() { Position = bar.Value + Properties.Step; }
-        public void Increment(int value) { Position = bar.Value + value; }
 
         protected override void UpdateDisplay()
         {

@@ -3,23 +3,12 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class XtraForm : Form
-    {
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public DefaultBoolean AllowFormSkin { get; set; }
-    }
-
-    public class XtraUserControl : UserControl
-    {
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-    }
+    public class XtraForm : Form { }
 
     /// <summary>Окно сообщения на MessageBox.</summary>
     public static class XtraMessageBox
@@ -52,12 +41,7 @@ namespace DevExpress.XtraEditors
             get { return AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; }
             set { AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical; }
         }
-        public bool AllowHtmlString { get; set; }
-        public BorderStyles BorderStyle { get; set; }
-        public LabelLineOrientation LineOrientation { get; set; }
-        public bool LineVisible { get; set; }
     }
-    public enum LabelLineOrientation { Default, Horizontal, Vertical }
 
     public class SimpleButtonImageOptions
     {
@@ -67,7 +51,6 @@ namespace DevExpress.XtraEditors
         public object ImageList { get { return imageList; } set { imageList = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public int ImageIndex { get { return imageIndex; } set { imageIndex = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public ImageLocation Location { get { return location; } set { location = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Padding ImageToTextIndent { get; set; }
     }
 
     /// <summary>Кнопка; картинка по ImageList/ImageIndex (ImageCollection или ImageList).</summary>
@@ -88,9 +71,6 @@ namespace DevExpress.XtraEditors
         public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
         public string ToolTip { get { return toolTip; } set { toolTip = value; toolTips.SetToolTip(this, value); } }
-        public string ToolTipTitle { get; set; }
-        public bool AllowFocus { get { return TabStop; } set { TabStop = value; } }
-        public bool AllowHtmlDraw { get; set; }
 
         void ApplyImage()
         {
@@ -123,8 +103,6 @@ namespace DevExpress.XtraEditors
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        public int GroupIndex { get; set; } = -1;
-        public bool AllowAllUnchecked { get; set; }
         protected override void OnClick(EventArgs e)
         {
             Checked = !Checked;
@@ -138,23 +116,20 @@ namespace DevExpress.XtraEditors
         const int ArrowWidth = 16;
         int lastMouseX = -1;
         public object DropDownControl { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public event EventHandler ArrowButtonClick;
 
         protected override void OnMouseUp(MouseEventArgs e) { lastMouseX = e.X; base.OnMouseUp(e); }
         protected override void OnClick(EventArgs e)
         {
-            bool arrow = ActAsDropDown || (lastMouseX >= Width - ArrowWidth);
+            bool arrow = lastMouseX >= Width - ArrowWidth;
             lastMouseX = -1;
-            if (arrow && DropDownControl != null) { ArrowButtonClick?.Invoke(this, EventArgs.Empty); ShowDropDown(); }
+            if (arrow && DropDownControl != null) ShowDropDown();
             else base.OnClick(e);
         }
         /// <summary>Открывает меню под кнопкой.</summary>
         public void ShowDropDown()
         {
             var p = new Point(0, Height);
-            if (DropDownControl is IDXDropDownControl dx) dx.Show(this, p);
-            else if (DropDownControl is ContextMenuStrip cm) cm.Show(this, p);
+            if (DropDownControl is ContextMenuStrip cm) cm.Show(this, p);
         }
         protected override void OnPaint(PaintEventArgs pevent)
         {
@@ -186,17 +161,6 @@ namespace DevExpress.XtraEditors
                     : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle;
             }
         }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-
-    /// <summary>Панель с заголовком.</summary>
-    public class GroupControl : GroupBox, ISupportInitialize
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -211,7 +175,6 @@ namespace DevExpress.XtraEditors
         int position = 100;
         bool horizontal = true, initializing;
         public event EventHandler SplitterPositionChanged;
-        public event EventHandler SplitGroupPanelCollapsed;
 
         public SplitContainerControl()
         {
@@ -255,20 +218,10 @@ namespace DevExpress.XtraEditors
             {
                 Panel1Collapsed = value == SplitPanelVisibility.Panel2;
                 Panel2Collapsed = value == SplitPanelVisibility.Panel1;
+                Panel1.Visible = !Panel1Collapsed;
+                Panel2.Visible = !Panel2Collapsed;
             }
         }
-        public SplitFixedPanel CollapsePanel { get; set; }
-        public bool Collapsed
-        {
-            get { return CollapsePanel == SplitFixedPanel.Panel2 ? Panel2Collapsed : Panel1Collapsed; }
-            set
-            {
-                if (CollapsePanel == SplitFixedPanel.Panel2) Panel2Collapsed = value; else Panel1Collapsed = value;
-                SplitGroupPanelCollapsed?.Invoke(this, EventArgs.Empty);
-            }
-        }
-        public bool IsSplitterFixed { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         int Extent { get { return horizontal ? ClientSize.Width : ClientSize.Height; } }
         int CurrentPosition() { return fixedPanel == SplitFixedPanel.Panel2 ? Extent - SplitterDistance - SplitterWidth : SplitterDistance; }
@@ -276,7 +229,7 @@ namespace DevExpress.XtraEditors
         void ApplyPosition()
         {
             int extent = Extent;
-            if (extent <= SplitterWidth + 2) return;
+            if (extent <= SplitterWidth + 2 || position <= 0) return;
             int d = fixedPanel == SplitFixedPanel.Panel2 ? extent - position - SplitterWidth : position;
             d = Math.Max(Panel1MinSize, Math.Min(extent - SplitterWidth - Panel2MinSize, d));
             if (d < 0) return;
@@ -284,6 +237,27 @@ namespace DevExpress.XtraEditors
             try { if (SplitterDistance != d) SplitterDistance = d; }
             catch (Exception) { }
             finally { initializing = false; }
+        }
+
+        /// <summary>Скрытая панель (PanelN.Visible = false) сворачивается, показанная — разворачивается.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            bool own1 = OwnVisible(Panel1), own2 = OwnVisible(Panel2);
+            if (!own2 && own1 && !Panel2Collapsed) Panel2Collapsed = true;
+            else if (own2 && Panel2Collapsed) Panel2Collapsed = false;
+            if (!own1 && own2 && !Panel1Collapsed) Panel1Collapsed = true;
+            else if (own1 && Panel1Collapsed) Panel1Collapsed = false;
+            base.OnLayout(e);
+        }
+
+        static readonly System.Reflection.FieldInfo monoVisible = typeof(Control).GetField("is_visible", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        static readonly System.Reflection.MethodInfo netGetState = typeof(Control).GetMethod("GetState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(int) }, null);
+        /// <summary>Собственная видимость элемента (без учёта родителей).</summary>
+        static bool OwnVisible(Control c)
+        {
+            if (monoVisible != null) return (bool)monoVisible.GetValue(c);
+            if (netGetState != null) return (bool)netGetState.Invoke(c, new object[] { 2 });
+            return c.Visible;
         }
 
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPosition(); }
@@ -295,15 +269,13 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+    public enum ErrorType { None, Default, Information, Warning, Critical }
 
     /// <summary>Значок ошибки у элемента (ErrorProvider).</summary>
     public class DXErrorProvider : ErrorProvider
     {
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) : base(container) { }
-        public DXErrorProvider(ContainerControl parentControl) : base(parentControl) { }
         public void SetError(Control control, string errorText, ErrorType errorType) { SetError(control, errorText); }
-        public void ClearErrors() { Clear(); }
     }
 }

@@ -34,47 +34,20 @@ namespace DevExpress.XtraEditors.Repository
         bool readOnly;
         public event EventHandler PropertiesChanged;
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         public string Name { get; set; } = "";
         public bool AutoHeight { get; set; } = true;
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
-        public bool Enabled { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
-        public object Tag { get; set; }
-        public string NullText { get; set; } = "";
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
-        /// <summary>Последний редактор, созданный на этих свойствах.</summary>
-        public BaseEdit OwnerEdit { get; internal set; }
-
-        /// <summary>Имя редактора (для RepositoryItemCollection.Add(имя)).</summary>
-        public virtual string EditorTypeName { get { return "TextEdit"; } }
-
-        /// <summary>Новый редактор на этих свойствах (ячейки сетки, элементы ленты).</summary>
-        public virtual BaseEdit CreateEditor() { return new TextEdit(this); }
-
-        /// <summary>Текст значения в ячейке (по DisplayFormat).</summary>
-        public virtual string GetDisplayText(object editValue) { return DisplayFormat.GetDisplayText(editValue); }
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { OnPropertiesChanged(); }
-        public virtual void Assign(RepositoryItem item)
-        {
-            if (item == null) return;
-            ReadOnly = item.ReadOnly; AutoHeight = item.AutoHeight; NullText = item.NullText;
-            DisplayFormat.FormatType = item.DisplayFormat.FormatType; DisplayFormat.FormatString = item.DisplayFormat.FormatString;
-        }
 
         protected internal void OnPropertiesChanged() { PropertiesChanged?.Invoke(this, EventArgs.Empty); }
         protected internal void RaiseEditValueChanged(object sender, EventArgs e) { EditValueChanged?.Invoke(sender, e); }
-        protected internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -85,7 +58,6 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get; set; }
         public char PasswordChar { get; set; }
         public bool UseSystemPasswordChar { get; set; }
-        public override BaseEdit CreateEditor() { return new TextEdit(this); }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -94,8 +66,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
         public bool AcceptsTab { get; set; }
-        public override string EditorTypeName { get { return "MemoEdit"; } }
-        public override BaseEdit CreateEditor() { return new MemoEdit(this); }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -112,8 +82,6 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler ButtonsChanged;
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
-        public override string EditorTypeName { get { return "ButtonEdit"; } }
-        public override BaseEdit CreateEditor() { return new ButtonEdit(this); }
 
         protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonClick?.Invoke(sender, e); }
         protected internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); }
@@ -122,10 +90,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
         public event OpenLinkEventHandler OpenLink;
-        public bool SingleClick { get; set; }
-        public string Caption { get; set; } = "";
-        public override string EditorTypeName { get { return "HyperLinkEdit"; } }
-        public override BaseEdit CreateEditor() { return new HyperLinkEdit(this); }
         protected internal void RaiseOpenLink(object sender, OpenLinkEventArgs e) { OpenLink?.Invoke(sender, e); }
     }
 
@@ -145,10 +109,6 @@ namespace DevExpress.XtraEditors.Repository
         protected virtual ComboBoxItemCollection CreateItems() { return new ComboBoxItemCollection(); }
         public ComboBoxItemCollection Items { get; private set; }
         public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
-        public bool ImmediatePopup { get; set; }
-        public override string EditorTypeName { get { return "ComboBoxEdit"; } }
-        public override BaseEdit CreateEditor() { return new ComboBoxEdit(this); }
 
         protected internal void RaiseSelectedIndexChanged(object sender, EventArgs e)
         {
@@ -163,20 +123,11 @@ namespace DevExpress.XtraEditors.Repository
         protected override ComboBoxItemCollection CreateItems() { return new ImageComboBoxItemCollection(); }
         public new ImageComboBoxItemCollection Items { get { return (ImageComboBoxItemCollection)base.Items; } }
         public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public override string EditorTypeName { get { return "ImageComboBoxEdit"; } }
-        public override BaseEdit CreateEditor() { return new ImageComboBoxEdit(this); }
-        public override string GetDisplayText(object editValue)
-        {
-            var item = Items.GetItem(editValue);
-            return item != null ? item.Description : base.GetDisplayText(editValue);
-        }
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
-        public override string EditorTypeName { get { return "TimeEdit"; } }
     }
 
     /// <summary>Свойства DateEdit (формат по умолчанию dd.MM.yyyy).</summary>
@@ -184,11 +135,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
-        public DefaultBoolean ShowClear { get; set; }
-        public override string EditorTypeName { get { return "DateEdit"; } }
-        public override BaseEdit CreateEditor() { return new DateEdit(this); }
 
         /// <summary>Формат показа даты.</summary>
         public string DateFormat
@@ -200,27 +146,10 @@ namespace DevExpress.XtraEditors.Repository
                 return "dd.MM.yyyy";
             }
         }
-        public override string GetDisplayText(object editValue)
-        {
-            if (editValue is DateTime d) return d.ToString(DateFormat);
-            return base.GetDisplayText(editValue);
-        }
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
     {
-        public int Precision { get; set; } = 6;
-        public override string EditorTypeName { get { return "CalcEdit"; } }
-        public override BaseEdit CreateEditor() { return new CalcEdit(this); }
-    }
-
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
-        public bool IsFloatValue { get; set; } = true;
-        public override string EditorTypeName { get { return "SpinEdit"; } }
-        public override BaseEdit CreateEditor() { return new CalcEdit(this); }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -229,11 +158,6 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get { return caption; } set { caption = value ?? ""; OnPropertiesChanged(); } }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
-        public override string EditorTypeName { get { return "CheckEdit"; } }
-        public override BaseEdit CreateEditor() { return new CheckEdit(this); }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -242,8 +166,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
         public event EventHandler SelectedIndexChanged;
-        public override string EditorTypeName { get { return "RadioGroup"; } }
-        public override BaseEdit CreateEditor() { return new RadioGroup(this); }
         protected internal void RaiseSelectedIndexChanged(object sender, EventArgs e) { SelectedIndexChanged?.Invoke(sender, e); }
     }
 
@@ -254,15 +176,6 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
         public int Step { get { return step; } set { step = value; OnPropertiesChanged(); } }
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
-        public override string EditorTypeName { get { return "ProgressBar"; } }
-        public override BaseEdit CreateEditor() { return new ProgressBarControl(this); }
-    }
-
-    public class RepositoryItemPictureEdit : RepositoryItem
-    {
-        public PictureBoxSizeMode SizeMode { get; set; }
-        public override string EditorTypeName { get { return "PictureEdit"; } }
     }
 
     /// <summary>Набор свойств редакторов сетки или ленты.</summary>
@@ -301,11 +214,9 @@ namespace DevExpress.XtraEditors.Repository
                 case "DateEdit": return new RepositoryItemDateEdit();
                 case "TimeEdit": return new RepositoryItemTimeEdit();
                 case "CalcEdit": return new RepositoryItemCalcEdit();
-                case "SpinEdit": return new RepositoryItemSpinEdit();
                 case "CheckEdit": return new RepositoryItemCheckEdit();
                 case "RadioGroup": return new RepositoryItemRadioGroup();
                 case "ProgressBar": case "ProgressBarControl": return new RepositoryItemProgressBar();
-                case "PictureEdit": return new RepositoryItemPictureEdit();
                 default: return null;
             }
         }

@@ -21,7 +21,6 @@ namespace DevExpress.XtraTab
         XtraTabPage lastPage;
         int hiding;
         public event TabPageChangedEventHandler SelectedPageChanged;
-        public event TabPageChangingEventHandler SelectedPageChanging;
 
         public XtraTabPage SelectedTabPage
         {
@@ -70,13 +69,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
-            if (e.TabPage is XtraTabPage p && !p.PageEnabled) { e.Cancel = true; return; }
-            if (SelectedPageChanging != null)
-            {
-                var a = new TabPageChangingEventArgs(lastPage, e.TabPage as XtraTabPage);
-                SelectedPageChanging(this, a);
-                e.Cancel = a.Cancel;
-            }
+            if (e.TabPage is XtraTabPage p && !p.PageEnabled) e.Cancel = true;
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -90,14 +83,6 @@ namespace DevExpress.XtraTab
         public void BeginInit() { }
         public void EndInit() { lastPage = SelectedTabPage; }
     }
-
-    public class TabPageChangingEventArgs : CancelEventArgs
-    {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; private set; }
-        public XtraTabPage Page { get; private set; }
-    }
-    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
     public class XtraTabPage : TabPage
     {
@@ -115,6 +100,5 @@ namespace DevExpress.XtraTab
             get { return pageEnabled; }
             set { pageEnabled = value; foreach (Control c in Controls) c.Enabled = value; }
         }
-        public XtraTabControl TabControl { get { return Owner; } }
     }
 }

@@ -8,11 +8,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum Locations { Default, Left, Top, Right, Bottom }
 
@@ -44,19 +41,15 @@ namespace DevExpress.Utils
     /// <summary>Клавиатурное сокращение.</summary>
     public class KeyShortcut
     {
-        public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None);
         public KeyShortcut() : this(Keys.None) { }
         public KeyShortcut(Keys key) { Key = key; }
         public Keys Key { get; private set; }
-        public bool IsExist { get { return Key != Keys.None; } }
         public override string ToString() { return Key == Keys.None ? "" : Key.ToString(); }
     }
 
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
-        public WordWrap WordWrap { get; set; }
     }
 
     public class AppearanceOptions
@@ -64,15 +57,13 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     /// <summary>Оформление (цвета, шрифт, выравнивание); владелец применяет его через Changed.</summary>
     public class AppearanceObject
     {
-        Color backColor = Color.Empty, backColor2 = Color.Empty, foreColor = Color.Empty, borderColor = Color.Empty;
+        Color backColor = Color.Empty, backColor2 = Color.Empty, foreColor = Color.Empty;
         Font font;
         public event EventHandler Changed;
 
@@ -81,16 +72,7 @@ namespace DevExpress.Utils
         public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = true; OnChanged(); } }
         public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = true; OnChanged(); } }
-        public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = true; OnChanged(); } }
         public Font Font { get { return font; } set { font = value; Options.UseFont = true; OnChanged(); } }
-        public Image Image { get; set; }
-
-        public void Reset()
-        {
-            backColor = backColor2 = foreColor = borderColor = Color.Empty; font = null;
-            Options.UseBackColor = Options.UseForeColor = Options.UseFont = Options.UseBorderColor = false;
-            OnChanged();
-        }
 
         /// <summary>Переносит заданные цвета и шрифт на элемент управления.</summary>
         public void ApplyTo(Control c)
@@ -120,13 +102,7 @@ namespace DevExpress.Utils
 
         public int Count { get { return images.Count; } }
         public Image this[int index] { get { return index >= 0 && index < images.Count ? images[index] : null; } }
-        public Image this[string key]
-        {
-            get { foreach (var kv in keys) if (kv.Value == key) return this[kv.Key]; return null; }
-        }
         public void Add(Image image) { images.Add(image); }
-        public void Add(Image image, string key) { images.Add(image); keys[images.Count - 1] = key; }
-        public void Clear() { images.Clear(); keys.Clear(); }
         /// <summary>Имя изображения; при пустом заменителе ImageStream изображений нет, имя просто запоминается.</summary>
         public void SetKeyName(int index, string name) { keys[index] = name; }
         public System.Collections.IEnumerator GetEnumerator() { return images.GetEnumerator(); }
@@ -142,9 +118,6 @@ namespace DevExpress.Utils
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get { return stream; } set { stream = value; } }
-        public Color TransparentColor { get; set; }
-
-        public void AddImage(Image image) { Images.Add(image); }
 
         /// <summary>ImageList WinForms с теми же изображениями (для кнопок и вкладок).</summary>
         public ImageList ToImageList()
@@ -168,11 +141,5 @@ namespace DevExpress.Utils
             if (images is ImageList il && index < il.Images.Count) return il.Images[index];
             return null;
         }
-    }
-
-    public class ToolTipController : Component
-    {
-        public ToolTipController() { }
-        public ToolTipController(IContainer container) { container?.Add(this); }
     }
 }

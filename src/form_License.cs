@@ -1,0 +1,62 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+
+namespace DalvoTia
+{
+    /// <summary>
+    /// Продление лицензии: сроки лицензий (строки Base_Settings) и ИНН организации, по которому они выдаются.
+    /// Даты обновляет только сервис лицензий при выборе организации (Form1.barEditItemOrg_EditValueChanged).
+    /// </summary>
+    public class form_License : XtraForm
+    {
+        private readonly LabelControl lblInfo = new LabelControl();
+        private readonly SimpleButton btnOK = new SimpleButton();
+
+        public form_License()
+        {
+            lblInfo.Location = new Point(16, 16);
+            btnOK.Location = new Point(336, 176);
+            btnOK.Size = new Size(95, 25);
+            btnOK.Text = "OK";
+            btnOK.DialogResult = DialogResult.OK;
+            ClientSize = new Size(446, 214);
+            Controls.Add(lblInfo);
+            Controls.Add(btnOK);
+            AcceptButton = btnOK;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = " Продление лицензии";
+            Load += form_License_Load;
+        }
+
+        private void form_License_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                set_Org org = SOLRILIAGlobal.oXpo.Org;
+                string text = "Организация: " + (org == null ? "не выбрана" : org.Name) + "\r\nИНН: " + (org == null ? "" : org.INN) + "\r\n";
+                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                {
+                    foreach (string[] lic in new[] { new[] { "License RMI", "Реестр имущества" }, new[] { "License ZUMO", "ЗУМО" }, new[] { "License Arenda", "Аренда" } })
+                    {
+                        Base_Settings bs = sess.FindObject<Base_Settings>(new BinaryOperator("Name", lic[0]));
+                        text += "\r\n" + lic[1] + " (" + lic[0] + "): " + (bs == null ? "нет"
+                            : "до " + bs.Date.ToShortDateString() + (SOLRILIAGlobal.oFuncXpo.CheckLicense(sess, lic[0]) ? "" : " - истекла"));
+                    }
+                }
+                lblInfo.Text = text + "\r\n\r\nДля продления сообщите ИНН поставщику программы: сроки обновляются\r\nс сервиса лицензий при выборе организации.";
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(ex.Message + "\r\n                         " + ex.StackTrace);
+                XtraMessageBox.Show(ex.Message, " Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
