@@ -160,6 +160,13 @@ namespace DalvoTia
             return editor;
         }
 
+        private static DateEdit Date()
+        {
+            DateEdit date = new DateEdit();
+            date.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
+            return date;
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -179,7 +186,7 @@ namespace DalvoTia
             this.comboPasport.ButtonClick += new ButtonPressedEventHandler(this.comboPasport_ButtonClick);
             Row("Документ", this.comboPasport, 7);
             this.textPasnum = Row("Серия и номер", new TextEdit(), 8);
-            this.datePasdate = Row("Дата выдачи", new DateEdit(), 9);
+            this.datePasdate = Row("Дата выдачи", Date(), 9);
             this.textPaskem = Row("Кем выдан", new TextEdit(), 10);
             this.textPodr = Row("Код подразделения", new TextEdit(), 11);
             this.memoAdres = Row("Адрес", new MemoEdit(), 12, 46);

@@ -164,6 +164,13 @@ namespace DalvoTia
             return combo;
         }
 
+        private static DateEdit Date()
+        {
+            DateEdit date = new DateEdit();
+            date.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
+            return date;
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -171,14 +178,14 @@ namespace DalvoTia
             this.calcDolch = Row("Доля: числитель", new CalcEdit(), 1, 0, 80);
             this.calcDolzn = Row("знаменатель", new CalcEdit(), 1, 1, 80);
             this.comboPravo = Row("Вид права", Lookup(comboPravo_ButtonClick), 2);
-            this.dateRegdate = Row("Дата регистрации", new DateEdit(), 3, 0, 120);
+            this.dateRegdate = Row("Дата регистрации", Date(), 3, 0, 120);
             this.textDocnum = Row("Номер регистрации", new TextEdit(), 3, 1);
-            this.dateDocdate = Row("Дата документа", new DateEdit(), 4, 0, 120);
+            this.dateDocdate = Row("Дата документа", Date(), 4, 0, 120);
             this.textDocprav = Row("Документ-основание", new TextEdit(), 4, 1);
-            this.dateDeath = Row("Дата смерти", new DateEdit(), 5, 0, 120);
-            this.dateStopdate = Row("Дата прекращения", new DateEdit(), 6, 0, 120);
+            this.dateDeath = Row("Дата смерти", Date(), 5, 0, 120);
+            this.dateStopdate = Row("Дата прекращения", Date(), 6, 0, 120);
             this.textStopdocnum = Row("Номер документа", new TextEdit(), 6, 1);
-            this.dateStopdocdate = Row("Дата документа", new DateEdit(), 7, 0, 120);
+            this.dateStopdocdate = Row("Дата документа", Date(), 7, 0, 120);
             this.textStopdocname = Row("Документ о прекращении", new TextEdit(), 7, 1);
             this.btnCancel = new SimpleButton { Text = "Отмена", DialogResult = DialogResult.Cancel, Location = new Point(616, 226), Size = new Size(75, 23) };
             this.btnSave = new SimpleButton { Text = "Сохранить", Location = new Point(697, 226), Size = new Size(75, 23) };

@@ -9,7 +9,6 @@ using DevExpress.Utils;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using MainBau;
 using DalvoTia.OutProject;
 
 namespace DalvoTia

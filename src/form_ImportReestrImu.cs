@@ -82,6 +82,7 @@ namespace DalvoTia
                     chkAddNewObject.Checked = Convert.ToBoolean(BVVGlobal.oFuncXpo.Get_LocalSettings_Param(session_local, "form_ImportReestrImu_chkAddNewObject", "true"));
 
                     radioGroupUpdateFields.SelectedIndex = Convert.ToInt32(BVVGlobal.oFuncXpo.Get_LocalSettings_Param(session_local, "form_ImportReestrImu_radioGroupUpdateFields", "0"));
+                    memoPropertyList.Text = session_local.FindObject<set_LocalSettings>(new BinaryOperator("Name", "form_ImportReestrImu_ExcelProperties"))?.Value1;
                 }
             }
             catch (Exception ex)
@@ -216,7 +217,7 @@ namespace DalvoTia
                         new string[] { "Дата выбытия из реестра", "DateReestrOut", "DateTime?" },
                         new string[] { "Номер реестра", "NumReestr", "String" },
                         new string[] { "Комментарий", "Comment", "String" },
-                        new string[] { "Сведения о зарегестрированнных правах", "Svedeniya", "String" },
+                        new string[] { "Сведения о зарегистрированных правах", "Svedeniya", "String" },
                         new string[] { "Обременение", "Obremenenie", "String" },
                         new string[] { "Основание приобретения", "OsnovaniePriobr", "String" },
                         new string[] { "Кадастровая стоимость", "CenaKadastr", "Decimal" },
@@ -256,12 +257,17 @@ namespace DalvoTia
 
                     using (Session session_thread = BVVGlobal.oXpo.GetSessionThreadSafeDataLayer("", false))
                     {
+                        // New cards go to the chosen holder and register type and continue the
+                        // register numbering, as the DBF save does.
+                        object o_max_val = session_thread.ExecuteScalar("select max(cast(NumReestr as int)) from set_Imu");
+                        int i_max_val = o_max_val == null ? 0 : Convert.ToInt32(o_max_val);
                         for (int row = 1; row <= Size_Row; row++)
                         {
-                            // Objects are created in the form session but saved through
-                            // session_thread.
-                            o = (XPObject)session.GetClassInfo(_Type).CreateNewObject(session);
+                            o = (XPObject)session.GetClassInfo(_Type).CreateNewObject(session_thread);
                             o.SetMemberValue("g_id", Guid.NewGuid().ToString());
+                            o.SetMemberValue("NumReestr", (++i_max_val).ToString());
+                            o.SetMemberValue("Balansoderjatel", session_thread.GetObjectByKey<set_Kontragent>(l_Balansoderjatel));
+                            o.SetMemberValue("TypeReestr", session_thread.GetObjectByKey<set_TypeReestr>(l_TypeReestr));
 
                             // Each line of the header list names a sheet column by position: the
                             // Nth non-empty line is read from column N. A line that is not in the
@@ -283,6 +289,8 @@ namespace DalvoTia
                             session_thread.Save(o);
                         }
                     }
+                    this.BeginInvoke(new MethodInvoker(() => BVVGlobal.oApp.Progress_Stop()));
+                    Program._mainForm.SetFormInfo("Информация");
                 }
                 if (l_Source == 0) // БСмета
                 {
@@ -1336,7 +1344,7 @@ namespace DalvoTia
                         List<string> list_columns = new List<string>
                         {
                             "Адрес",
-                            "Год ввода в эксплуатацию",
+                            "Дата ввода в эксплуатацию",
                             "Инвентарный номер",
                             "Кадастровая стоимость",
                             "Наименование",

@@ -50,7 +50,7 @@ namespace DalvoTia
                             : "до " + bs.Date.ToShortDateString() + (SOLRILIAGlobal.oFuncXpo.CheckLicense(sess, lic[0]) ? "" : " - истекла"));
                     }
                 }
-                lblInfo.Text = text + "\r\n\r\nДля продления сообщите ИНН поставщику программы: сроки обновляются\r\nс сервиса лицензий при выборе организации.";
+                lblInfo.Text = text + "\r\n\r\nДля продления сообщите ИНН поставщику программы:\r\nсроки обновляются с сервиса лицензий при выборе организации.";
             }
             catch (Exception ex)
             {

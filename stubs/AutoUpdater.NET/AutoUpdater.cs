@@ -15,7 +15,7 @@ namespace AutoUpdaterDotNET
         /// <summary>Читает ленту обновлений (&lt;version&gt;, &lt;url&gt;, &lt;changelog&gt;) и сравнивает версию с версией сборки.</summary>
         public static void Start(string appCast, NetworkCredential myCredential, Assembly myAssembly)
         {
-            string text;
+            string text, caption = "Обновление не требуется";
             try
             {
                 var request = WebRequest.Create(appCast);
@@ -27,18 +27,22 @@ namespace AutoUpdaterDotNET
                 var feed = new Version(doc.SelectSingleNode("//version").InnerText.Trim());
                 var installed = (myAssembly ?? Assembly.GetEntryAssembly()).GetName().Version;
                 if (feed > installed)
+                {
+                    caption = "Доступно обновление";
                     text = "Доступна новая версия " + feed + " (установлена " + installed + ")."
                         + (Mandatory ? " Обновление обязательно." : "")
                         + "\nЗагрузка: " + doc.SelectSingleNode("//url")?.InnerText.Trim()
                         + "\nИзменения: " + doc.SelectSingleNode("//changelog")?.InnerText.Trim();
+                }
                 else
                     text = "Установлена последняя версия " + installed + " (в ленте " + feed + ").";
             }
             catch (Exception ex)
             {
+                caption = "Ошибка проверки обновлений";
                 text = "Не удалось проверить обновления (" + appCast + "): " + ex.Message;
             }
-            MessageBox.Show(text, "Обновление");
+            MessageBox.Show(text, caption);
         }
     }
 }

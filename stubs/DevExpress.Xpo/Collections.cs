@@ -31,7 +31,7 @@ namespace DevExpress.Xpo
     }
 
     /// <summary>Список постоянных объектов, читаемый при первом обращении.</summary>
-    public abstract class XPBaseCollection : IList, ITypedList
+    public abstract class XPBaseCollection : IList, ITypedList, IDisposable
     {
         private List<object> _items = new List<object>();
         private readonly List<object> _added = new List<object>();
@@ -84,6 +84,9 @@ namespace DevExpress.Xpo
         }
 
         public void Reload() { _loaded = false; _visible = null; }
+
+        /// <summary>Отпускает прочитанные объекты (при следующем обращении коллекция читается заново).</summary>
+        public void Dispose() { _items = new List<object>(); _added.Clear(); Reload(); }
 
         internal IEnumerable<object> Materialized { get { return _loaded ? _items : _added; } }
 

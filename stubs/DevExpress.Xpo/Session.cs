@@ -297,6 +297,8 @@ namespace DevExpress.Xpo
                         }
                     }
                 }
+                // Сначала все прочитанные помечаются сохранёнными, иначе ссылка на ещё не помеченный объект попала бы в снимок как NULL.
+                foreach (var o in _justLoaded) o.Snapshot = o.Snapshot ?? new Dictionary<string, object>();
                 foreach (var o in _justLoaded) o.Snapshot = Values(o);
                 _justLoaded.Clear();
             }

@@ -164,7 +164,8 @@ namespace Microsoft.Office.Interop.Word
         }
     }
 
-    public class Replacement { public string Text { get; set; } = ""; }
+    /// <summary>null is taken as empty text (as a null string reaches Word through COM).</summary>
+    public class Replacement { string text = ""; public string Text { get => text; set => text = value ?? ""; } }
 
     /// <summary>Finding (and replacing) text in a range; a match found without replacing becomes the range.</summary>
     public class Find

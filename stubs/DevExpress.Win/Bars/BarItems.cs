@@ -100,7 +100,7 @@ namespace DevExpress.XtraBars
         protected internal void Track(ToolStripItem v, BarItemLink link)
         {
             v.Tag = link;
-            v.Available = IsVisible;
+            SetAvailable(v);
             views.Add(v);
             v.Disposed += (s, e) => views.Remove(v);
         }
@@ -113,8 +113,16 @@ namespace DevExpress.XtraBars
             {
                 BarItemLink link = v.Tag as BarItemLink;
                 if (link != null) v.Text = DisplayText(link);
-                v.Available = IsVisible;
+                SetAvailable(v);
             }
+        }
+
+        /// <summary>Shows or hides a view; Mono leaves the control of a hidden host item drawn, so it is hidden too.</summary>
+        private void SetAvailable(ToolStripItem v)
+        {
+            v.Available = IsVisible;
+            ToolStripControlHost host = v as ToolStripControlHost;
+            if (host != null && host.Control != null) host.Control.Visible = IsVisible;
         }
 
         /// <summary>Lays the strips out again (Mono does not when an item is shown or hidden).</summary>

@@ -266,7 +266,7 @@ namespace DevExpress.XtraEditors
         {
             int h = r.Height, x = r.Right;
             var visible = buttons.FindAll(b => ((EditorButton)b.Tag).Visible);
-            int fill = !box.Visible && visible.Count > 0 ? r.Width - (visible.Count - 1) * Math.Max(h, 18) : 0;
+            int fill = Properties.TextEditStyle == TextEditStyles.HideTextEditor && visible.Count > 0 ? r.Width - (visible.Count - 1) * Math.Max(h, 18) : 0;
             for (int i = visible.Count - 1; i >= 0; i--)
             {
                 var eb = (EditorButton)visible[i].Tag;
@@ -644,7 +644,11 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedIndexChanged;
 
         public RadioGroup() : this(null) { }
-        public RadioGroup(RepositoryItem item) : base(item) { OnPropertiesChanged(); }
+        public RadioGroup(RepositoryItem item) : base(item)
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            OnPropertiesChanged();
+        }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemRadioGroup(); }
         public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
 

@@ -207,8 +207,13 @@ namespace DevExpress.XtraGrid
         internal void BestFit(GridColumn c)
         {
             if (c.GridViewColumn == null || c.GridViewColumn.DataGridView != _grid) return;
-            int w = c.GridViewColumn.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
-            c.Width = Math.Max(w, 20);
+            // Mono's GetPreferredWidth does not see the values of a virtual-mode grid: the texts are measured here.
+            var view = (ColumnView)_mainView;
+            Font cellFont = _grid.DefaultCellStyle.Font ?? _grid.Font, headFont = _grid.ColumnHeadersDefaultCellStyle.Font ?? _grid.Font;
+            int w = TextRenderer.MeasureText(view.GetHeaderText(c), headFont).Width + 8;
+            for (int h = 0; h < view.RowCount; h++)
+                w = Math.Max(w, TextRenderer.MeasureText(view.GetRowCellDisplayText(h, c), cellFont).Width);
+            c.Width = Math.Max(w + 8, 20);
         }
 
         internal void InvalidateGrid() { _grid.Invalidate(); _footer.Invalidate(); }
