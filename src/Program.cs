@@ -16,8 +16,11 @@ namespace DalvoTia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // заставка закрывается сама по таймеру (пока идет загрузка и вход)
-            new DXReestrImu.WelcomeForm().Show();
+            DXReestrImu.WelcomeForm splash = new DXReestrImu.WelcomeForm();
+            splash.Show();
             _mainForm = new Form1();
+            // под Mono закрытие по таймеру во время модального окна (сообщение, вход) не срабатывает
+            _mainForm.Shown += delegate { if (!splash.IsDisposed) splash.Close(); };
             Application.Run(_mainForm);
         }
     }

@@ -189,13 +189,14 @@ namespace DalvoTia
 
         /// <summary>
         /// Builds the selection grid for the current report. Modes 0, 3, 4, 5 and 6 list plots with
-        /// a "check" column. Mode 1 lists owners without one. Mode 2 has no case here, so the grid
-        /// keeps the previous report's data. A view with no rows leaves the grid unchanged as well.
+        /// a "check" column. Mode 1 lists owners without one. Mode 2 and a view with no rows leave
+        /// the grid empty.
         /// </summary>
         private void Load_Grid()
         {
             try
             {
+                gridControl1.DataSource = null;
                 using (Session session = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer(String.Empty, false))
                 {
                     XPView rl;
@@ -287,7 +288,7 @@ namespace DalvoTia
                             gridView1.Columns.Clear();
                             // Only plots whose form name matches this exact text are listed. The
                             // text must match the stored value character for character.
-                            rl = new XPView(session, typeof(set_UchZumo), "Oid;kadnum;adres.name", new BinaryOperator("form.name", "Сведения о земельном участке, по территории которого проходят границы нескольких МО"));
+                            rl = new XPView(session, typeof(set_UchZumo), "Oid;kadnum;adres.name", new BinaryOperator("form.name", "Сведения о земельном участке, по территории которого проходят границы нескольких муниципальных образований"));
                             rl.AddProperty("check", "false");
                             rl.AddProperty(" ", "' '");
                             if (rl != null && rl.Count > 0)
@@ -329,7 +330,7 @@ namespace DalvoTia
                             gridView1.Columns.Clear();
                             // Same filter by exact form name, here for plots whose data did not
                             // change.
-                            rl = new XPView(session, typeof(set_UchZumo), "Oid;kadnum;adres.name", new BinaryOperator("form.name", "Сведения о земельных участках, в отношении которых в течение прошлого налогового периода информ. не изменилась"));
+                            rl = new XPView(session, typeof(set_UchZumo), "Oid;kadnum;adres.name", new BinaryOperator("form.name", "Сведения о земельных участках, в отношении которых в течение прошлого налогового периода информация не изменялась"));
                             rl.AddProperty("check", "false");
                             rl.AddProperty(" ", "' '");
                             if (rl != null && rl.Count > 0)
@@ -455,7 +456,7 @@ namespace DalvoTia
                             // OKTMO
                             for (int i = 0; i < 8; i++) parametrs[0].Add(new string[] { "[" + (i + 31).ToString() + "]", ((_Org.OKTMO == null) || (_Org.OKTMO == String.Empty)) ? String.Empty : _Org.OKTMO.Substring(i, 1) });
                             // определяем Страницы нумеруется или только номер телефона
-                            _NUM = !Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")).Value1) ? "001" : "   ";
+                            _NUM = Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")).Value1) ? "001" : "   ";
                             //Страницы нумеруется или только номер телефона
                             parametrs[0].Add(new string[] { "[61]", _NUM.Substring(0, 1) });
                             parametrs[0].Add(new string[] { "[62]", _NUM.Substring(1, 1) });

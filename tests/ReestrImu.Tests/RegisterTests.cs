@@ -115,11 +115,31 @@ namespace ReestrImu.Tests
 
         private static List<string> SaveCard(Form f) { return Modal(() => Call(f, "btnSave_Click", null, EventArgs.Empty)); }
 
+        /// <summary>
+        /// "Реестр Имущества" главного окна: Form1.barBtnRMI_ItemClick делает formMain дочерним окном.
+        /// Form1 не показывается (показ начал бы вход в программу), поэтому Load дочернего окна,
+        /// который Mono поднимает лишь при видимом родителе, вызывается здесь.
+        /// </summary>
+        private static formMain OpenRegister()
+        {
+            var main = new Form1();
+            Assert.Empty(Modal(() => Call(main, "barBtnRMI_ItemClick", null, null)));
+            var fm = (formMain)main.MdiChildren.Single();
+            Assert.Empty(Modal(() => Call(fm, "formMain_Load", null, EventArgs.Empty)));
+            return fm;
+        }
+
         private static DevExpress.XtraGrid.Views.Grid.GridView View(object form, string name) { return Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, name); }
 
         private static List<string> Names(DevExpress.XtraGrid.Views.Grid.GridView gv)
         {
             return Enumerable.Range(0, gv.RowCount).Select(h => (string)gv.GetRowCellValue(h, "Name")).OrderBy(n => n).ToList();
+        }
+
+        private static void Focus(formMain fm, string node)
+        {
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(fm, "treeListRazdelImu");
+            tree.SetFocusedNode(tree.Nodes.Concat(tree.Nodes.SelectMany(n => n.Nodes)).Single(n => n.GetValue(0).ToString() == node));
         }
 
         /// <summary>Карточки "Школы №1": две недвижимые (одна выбыла до рабочей даты), одна движимая; история первой.</summary>
@@ -137,6 +157,153 @@ namespace ReestrImu.Tests
                 other.Save();
                 new set_Kontragent(s) { Name = "Чужой", FlBalans = true, Org = other }.Save();
             }
+        }
+
+        [Fact]
+        public void J4_RegisterShowsTreeHoldersFilteredCardsFooterFindAndHistory()
+        {
+            Seed();
+            SeedCards();
+            var fm = OpenRegister();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(fm, "treeListRazdelImu");
+            Assert.Equal(new[] { "Недвижимое имущество", "Движимое имущество" }, tree.Nodes.Select(n => n.GetValue(0).ToString()));
+            Assert.Equal(new[] { "Здания", "Сооружения" }, tree.Nodes[0].Nodes.Select(n => n.GetValue(0).ToString()));
+            Assert.Equal(new[] { "Школа №1" }, Names(View(fm, "gridViewBalansoderjatel")));
+
+            var gv = View(fm, "gridViewImu");
+            Assert.Equal(new[] { "Забор", "Здание школы" }, Names(gv));
+            // подвал: балансовая стоимость того, что числится на рабочую дату
+            Assert.Equal(string.Format("{0:n2}", 1000m), Call(gv, "GetSummaryText", gv.Columns["CenaBalans"]));
+            Focus(fm, "Сооружения");
+            Assert.Equal(new[] { "Забор" }, Names(gv));
+            Focus(fm, "Движимое имущество");
+            Assert.Equal(new[] { "Автобус" }, Names(gv));
+
+            Focus(fm, "Недвижимое имущество");
+            Field<DevExpress.XtraEditors.CheckButton>(fm, "chkbtnFind").Checked = true;
+            Call(gv, "SetFindText", "школ");
+            Assert.Equal(new[] { "Здание школы" }, Names(gv));
+
+            if (!Field<bool>(fm, "_ViewHistory")) Call(fm, "btnViewHistory_Click", null, EventArgs.Empty);
+            Assert.Equal("CenaBalans", View(fm, "gridViewHistory").GetRowCellValue(0, "fieldname"));
+        }
+
+        [Fact]
+        public void J5_HoldersAreAddedEditedAndDeleted()
+        {
+            Seed();
+            var fm = OpenRegister();
+            var gv = View(fm, "gridViewBalansoderjatel");
+            Modal(() => Call(fm, "btnBalansoderjatelNew_Click", null, EventArgs.Empty), d =>
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(d, "txtName").Text = "Детский сад";
+                SaveCard(d);
+            });
+            Assert.Equal(new[] { "Детский сад", "Школа №1" }, Names(gv));
+            Assert.Equal("Детский сад", gv.GetFocusedRowCellValue("Name"));
+            Modal(() => Call(fm, "btnBalansoderjatelEdit_Click", null, EventArgs.Empty), d =>
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(d, "txtName").Text = "Детский сад №2";
+                SaveCard(d);
+            });
+            Assert.Equal(new[] { "Детский сад №2", "Школа №1" }, Names(gv));
+            Assert.Single(Modal(() => Call(fm, "btnBalansoderjatelDelete_Click", null, EventArgs.Empty), null, DialogResult.Yes));
+            Assert.Equal(new[] { "Школа №1" }, Names(gv));
+        }
+
+        [Fact]
+        public void J6_CardWithAddressAndDocumentIsAddedEditedAndDeleted()
+        {
+            Seed();
+            SeedCards();
+            string file = Path.Combine(_dir, "акт.txt");
+            File.WriteAllText(file, "акт приема");
+            var fm = OpenRegister();
+            var gv = View(fm, "gridViewImu");
+            Focus(fm, "Здания");
+            Modal(() => Call(fm, "btnControlImuNew_Click", null, EventArgs.Empty), f =>
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(f, "txtName").Text = "Спортзал";
+                Field<DevExpress.XtraEditors.CalcEdit>(f, "calcCenaBalans").Value = 300m;
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dateDateReestrIn").DateTime = new DateTime(2022, 5, 1);
+                var adres = Field<DevExpress.XtraEditors.ButtonEdit>(f, "btnEditND_Adres");
+                Modal(() => Call(f, "btnEditND_Adres_ButtonClick", adres, null), k =>
+                {
+                    var kv = View(k, "gridViewKladr");
+                    Call(k, "gridView1_RowClick", kv, null);
+                    kv.FocusedRowHandle = kv.LocateByValue("guid", "S2");
+                    Call(k, "gridView1_RowClick", kv, null);
+                    Field<DevExpress.XtraEditors.TextEdit>(k, "textHouse").Text = "5";
+                    Call(k, "simpleButton2_Click", null, EventArgs.Empty);
+                });
+                Modal(() => Call(f, "DocImuEdit", 0, true), d =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(d, "txtNumber").Text = "12";
+                    ((formEdit_Document)d).AttachFile(file);
+                    SaveCard(d);
+                });
+                Assert.Equal(1, View(f, "gridViewDocImuIn").RowCount);
+                Assert.Empty(SaveCard(f));
+            });
+            Assert.Equal(new[] { "Здание школы", "Спортзал" }, Names(gv));
+            Assert.Equal("Спортзал", gv.GetFocusedRowCellValue("Name"));
+            Assert.Equal(string.Format("{0:n2}", 1300m), Call(gv, "GetSummaryText", gv.Columns["CenaBalans"]));
+            int id = (int)gv.GetFocusedRowCellValue("Oid");
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+            {
+                var card = s.GetObjectByKey<set_ImuNeDvij>(id);
+                Assert.Equal("г Бердск, ул Мира, д 5", card.Adres);
+                Assert.Equal(_holder, card.Balansoderjatel.Oid);
+                var doc = Assert.Single(card.DocumentsImuIn);
+                Assert.Equal("txt", doc.FileType.Extension);
+                Assert.Equal("акт приема", System.Text.Encoding.UTF8.GetString(doc.File));
+            }
+
+            Modal(() => Call(fm, "btnControlImuEdit_Click", null, EventArgs.Empty), f =>
+            {
+                Assert.Equal("г Бердск, ул Мира, д 5", Field<DevExpress.XtraEditors.ButtonEdit>(f, "btnEditND_Adres").EditValue);
+                Assert.Equal(1, View(f, "gridViewDocImuIn").RowCount);
+                Field<DevExpress.XtraEditors.TextEdit>(f, "txtND_KadastrNumber").Text = "54:32:0101:77";
+                Modal(() => Call(f, "btnMap_Click", null, EventArgs.Empty),
+                    b => Assert.Contains("text=54:32:0101:77", Field<DevExpress.XtraEditors.TextEdit>(b, "txtUrl").Text));
+                Field<DevExpress.XtraEditors.TextEdit>(f, "txtName").Text = "Спортзал школы";
+                Assert.Empty(SaveCard(f));
+            });
+            Assert.Equal(new[] { "Здание школы", "Спортзал школы" }, Names(gv));
+
+            Assert.Single(Modal(() => Call(fm, "btnControlImuDelete_Click", null, EventArgs.Empty), null, DialogResult.Yes));
+            Assert.Equal(new[] { "Здание школы" }, Names(gv));
+        }
+
+        [Fact]
+        public void J7_SelectedCardsMoveToAnotherGroupKeepingTheirDataAndAreRenumbered()
+        {
+            Seed();
+            SeedCards();
+            var fm = OpenRegister();
+            var gv = View(fm, "gridViewImu");
+            Focus(fm, "Недвижимое имущество");
+            var keys = Enumerable.Range(0, gv.RowCount).Select(h => (int)gv.GetRowCellValue(h, "Oid")).OrderBy(k => k).ToList();
+            Field<DevExpress.XtraEditors.CheckButton>(fm, "btnSelect").Checked = true;
+            var razdel = Field<DevExpress.XtraEditors.ComboBoxEdit>(fm, "cmbImu");
+            razdel.SelectedIndex = razdel.Properties.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("Недвижимое имущество");
+            var grp = Field<DevExpress.XtraEditors.ComboBoxEdit>(fm, "comboEditPodRazdel");
+            grp.SelectedIndex = grp.Properties.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("Сооружения");
+            for (int h = 0; h < 2; h++)
+                Call(fm, "gridViewImu_RowClick", gv, new DevExpress.XtraGrid.Views.Grid.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), h));
+            Assert.Empty(Modal(() => Call(fm, "btnEditPodRazdel_Click", null, EventArgs.Empty)));
+
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+            {
+                var moved = new XPCollection<set_ImuNeDvij>(s).ToList();
+                Assert.Equal(keys, moved.Select(c => c.Oid).OrderBy(k => k));
+                Assert.All(moved, c => Assert.Equal("Сооружения", c.PodRazdelImu.Name));
+                Assert.Equal("ул Мира, 5", moved.Single(c => c.Name == "Здание школы").Adres);
+            }
+
+            Assert.Empty(Modal(() => Call(fm, "btnEditImu_Click", null, EventArgs.Empty)));
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                Assert.Equal(new[] { "1", "2", "3" }, new XPCollection<set_Imu>(s).Select(c => c.NumReestr).OrderBy(n => n));
         }
 
         [Fact]

@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using DalvoTia;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -36,7 +40,7 @@ namespace ReestrImu.Tests
 
         private static void Call(object o, string method, params object[] args)
         {
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
         }
 
         [Fact]
@@ -83,6 +87,61 @@ namespace ReestrImu.Tests
                 Assert.StartsWith("Ошибка: ", status.Text);
                 Assert.Contains("no_such_table", status.Text);
                 Assert.Null(Field<GridControl>(fm, "gridControlResult").DataSource);
+            }
+        }
+
+        [Fact]
+        public void BackupWritesZipArchiveAndListsItsDate()
+        {
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                s.Save(new set_Org(s) { Name = "Администрация" });
+            Directory.CreateDirectory(Path.Combine(_dir, "settings"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings", "XpoSettingsDB.xml"), Path.Combine(_dir, "settings", "XpoSettingsDB.xml"));
+            string cwd = Directory.GetCurrentDirectory();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Directory.SetCurrentDirectory(_dir);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            try
+            {
+                using (var fm = new Form1())
+                {
+                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Call(fm, "barBtnBasePack_ItemClick", null, null)));
+                    string zip = Assert.Single(Directory.GetFiles(Path.Combine(_dir, "Archive")));
+                    Assert.Matches(@"ReestrBase_\d\d_\d\d_\d{4}_\d+_\d\d_\d\d\.7z$", zip);
+                    Assert.Equal("PK", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(zip), 0, 2));
+                    Call(fm, "LoadArchive");
+                    var date = (DateTime)Field<DevExpress.XtraBars.BarEditItem>(fm, "barEditItemBaseTimeSave").EditValue;
+                    Assert.Contains(date, Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(fm, "repositoryItemComboBoxBaseTimeSave").Items.Cast<object>());
+                    // "Восстановить" (RestoreBase) строит имя архива из выбранной даты так же
+                    Assert.Equal(Path.GetFileName(zip), "ReestrBase_" + date.ToString().Replace(" ", "_").Replace(".", "_").Replace(":", "_") + ".7z");
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        [Fact]
+        public void ManualUpdateReportsNewerVersionOfFeedAtSettingAddress()
+        {
+            Version v = typeof(Form1).Assembly.GetName().Version;
+            string feed = Path.Combine(_dir, "ReestrImu.Update.xml");
+            File.WriteAllText(feed, "<item><version>" + new Version(v.Major, v.Minor, v.Build + 1, 0) + "</version><url>http://127.0.0.1/ReestrImu.zip</url></item>");
+            SOLRILIAGlobal.oApp.AppParam = new cls_AppParam { Service_to_Updates = new Uri(feed).AbsoluteUri };
+            using (var fm = new Form1())
+            {
+                Call(fm, "btnUpdate_ItemClick", null, null);
+                // сообщение показывается из фонового потока (Task.Run)
+                string caption = null;
+                for (DateTime end = DateTime.Now.AddSeconds(20); caption == null && DateTime.Now < end; Thread.Sleep(50))
+                {
+                    Application.DoEvents();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.Modal) { caption = f.Text; f.BeginInvoke((Action)f.Close); }
+                }
+                Assert.Equal("Доступно обновление", caption);
             }
         }
     }

@@ -29,15 +29,28 @@ namespace ReestrImu.Tests
 
         public void Dispose() { try { Directory.Delete(_dir, true); } catch (IOException) { } }
 
-        // пользователи и организации - как их заводит Form1.SetFirstData
+        // первый запуск: Form1.SetFirstData (его сообщения - закрываются), затем organisations сверх "Наша Организация"
         private static void Seed(params string[] orgs)
         {
+            using (var f = new Form1())
+                CloseMessages(() => typeof(Form1).GetMethod("SetFirstData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null));
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-            {
                 foreach (string o in orgs) s.Save(new set_Org(s) { g_id = Guid.NewGuid().ToString(), Name = o, FullName = o });
-                s.Save(new set_User(s) { Index = -1, Name = "Администратор", Password = cls_App.GetHashStringApp("admin") });
-                s.Save(new set_User(s) { Index = 1, Name = "Пользователь", Password = cls_App.GetHashStringApp("1") });
-            }
+        }
+
+        private static List<string> CloseMessages(Action act)
+        {
+            var captions = new List<string>();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.GetType().Name == "MessageBoxForm") { captions.Add(f.Text); f.Close(); }
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); t.Dispose(); }
+            return captions;
         }
 
         private static T Field<T>(object o, string name)
@@ -52,23 +65,13 @@ namespace ReestrImu.Tests
             var users = cmb.Properties.Items.Cast<object>().Select(i => i.ToString()).ToList();
             cmb.SelectedIndex = users.IndexOf(user);
             Field<TextBox>(fm, "txtPassword").Text = password;
-            var captions = new List<string>();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.GetType().Name == "MessageBoxForm") { captions.Add(f.Text); f.Close(); }
-            };
-            t.Start();
-            try { fm.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, EventArgs.Empty }); }
-            finally { t.Stop(); t.Dispose(); }
-            return captions;
+            return CloseMessages(() => fm.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, EventArgs.Empty }));
         }
 
         [Fact]
         public void LoginRefusesWrongPasswordThenAcceptsAdmin()
         {
-            Seed("Наша Организация");
+            Seed();
             using (var fm = new formLogin())
             {
                 fm.Show();
@@ -88,7 +91,7 @@ namespace ReestrImu.Tests
         [Fact]
         public void OrganisationChosenByUserIsRestoredAtHisNextLogin()
         {
-            Seed("Первая", "Вторая");
+            Seed("Вторая");
             int second;
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
                 second = s.FindObject<set_Org>(new BinaryOperator("Name", "Вторая")).Oid;
@@ -98,7 +101,24 @@ namespace ReestrImu.Tests
             using (var fm = new formLogin()) { fm.Show(); Login(fm, "Пользователь", "1"); }
             Assert.Equal("Вторая", SOLRILIAGlobal.oXpo.Org.Name);
             using (var fm = new formLogin()) { fm.Show(); Login(fm, "Администратор", "admin"); }
-            Assert.Equal("Первая", SOLRILIAGlobal.oXpo.Org.Name);
+            Assert.Equal("Наша Организация", SOLRILIAGlobal.oXpo.Org.Name);
+        }
+
+        [Fact]
+        public void FirstStartSeedsUsersSectionsEnumerationsAndExpiredLicencesOnce()
+        {
+            Seed();
+            Seed();
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+            {
+                Assert.Equal(2, new XPCollection<set_User>(s).Count);
+                Assert.Equal(cls_App.GetHashStringApp("admin"), s.FindObject<set_User>(new BinaryOperator("Name", "Администратор")).Password);
+                Assert.Equal(new[] { 0, 1, 2 }, new XPCollection<set_RazdelImu>(s).Select(r => r.EnumRazdelImu).OrderBy(i => i));
+                // права собственности - в справочнике, который открывает карточка недвижимости (ESprGroup.PravoIspolSobstv)
+                Assert.Equal(4, new XPCollection<set_SprEnumeration>(s, new BinaryOperator("Group", (int)BaseVirtualVisitClassLibrary.ESprGroup.PravoIspolSobstv)).Count);
+                Assert.Equal(4, s.FindObject<set_PodRazdelImu>(new BinaryOperator("Name", "Прочие ОС")).EnumPodRazdelImu);
+            }
+            Assert.False(SOLRILIAGlobal.oFuncXpo.CheckLicense(null, "License RMI"));
         }
 
         [Fact]

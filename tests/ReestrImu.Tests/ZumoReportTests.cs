@@ -110,22 +110,31 @@ namespace ReestrImu.Tests
             Assert.Contains(rows, r => r.Contains("66:01:0101002:7|"));
         }
 
+        /// <summary>Открывает панель параметров, заполняет ее и скрывает (скрытие сохраняет параметры в set_LocalSettings).</summary>
+        static void Panel(formOtchetZumo fm, Action fill = null)
+        {
+            Field<DevExpress.XtraEditors.CheckButton>(fm, "checkButton1").Checked = true;
+            fill?.Invoke();
+            Field<DevExpress.XtraEditors.CheckButton>(fm, "checkButton1").Checked = false;
+        }
+
         [Fact]
         public void SheetA_CountsPagesAndKeepsPanelParameters()
         {
-            Assert.Empty(Print(2, fm =>
+            // из списка владельцев (без колонки отметок) пользователь переходит к листу А
+            Assert.Empty(Print(1, fm =>
             {
-                Field<DevExpress.XtraEditors.CheckButton>(fm, "checkButton1").Checked = true;
-                Field<DevExpress.XtraEditors.TextEdit>(fm, "txtNal").Text = "ИФНС по Тестовскому району";
-                Field<DevExpress.XtraEditors.TextEdit>(fm, "txtNalkod").Text = "6601";
-                Field<DevExpress.XtraEditors.CheckEdit>(fm, "checkEdit1").Checked = true;
-                Field<DevExpress.XtraEditors.CheckButton>(fm, "checkButton1").Checked = false;   // скрытие панели сохраняет параметры
+                Panel(fm, () =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(fm, "txtNal").Text = "ИФНС по Тестовскому району";
+                    Field<DevExpress.XtraEditors.TextEdit>(fm, "txtNalkod").Text = "6601";
+                    Field<DevExpress.XtraEditors.CheckEdit>(fm, "checkEdit1").Checked = true;
+                });
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(fm, "comboBoxEdit1").SelectedIndex = 2;
             }));
-            string doc = Text(Doc());
-            Assert.Contains("6601234567", Regex.Replace(doc, @"[^\d]", ""));
-            Assert.Contains("Администрация Тестового сельсовета", doc);
-            Assert.Contains("ИФНС по Тестовскому району", doc);
-            Assert.Contains("\n6\\par", doc.Replace("\r", ""));   // [str]: лист А + 2 участка + 3 права
+            string doc = Text(Doc()).Replace("\r", "");
+            Assert.Contains("6601234567\\par\n660101001\\par\n65701000\\par\n001\\par\nАдминистрация Тестового сельсовета", doc);   // ИНН, КПП, ОКТМО, номер страницы
+            Assert.Contains("ИФНС по Тестовскому району\\par\n6601\\par\n6\\par", doc);   // [str]: лист А + 2 участка + 3 права
             using (var fm = new formOtchetZumo(2))
             {
                 fm.Show();
@@ -136,9 +145,7 @@ namespace ReestrImu.Tests
         [Fact]
         public void SheetG_OnePagePerRight()
         {
-            Print(2, fm => { var b = Field<DevExpress.XtraEditors.CheckButton>(fm, "checkButton1"); b.Checked = true; b.Checked = false; });
-            foreach (string f in Directory.GetFiles(Out)) File.Delete(f);
-            Assert.Empty(Print(5));
+            Assert.Empty(Print(5, fm => Panel(fm)));
             string doc = Text(Doc());
             Assert.Equal(3, Regex.Matches(doc, @"\\page\b").Count);
             Assert.Equal(2, Regex.Matches(doc, "Иванов Иван Иванович").Count);
