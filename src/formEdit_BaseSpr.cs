@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 
 namespace DalvoTia
@@ -106,6 +107,59 @@ namespace DalvoTia
                 value = (value is string && (string)value == string.Empty && t != typeof(string)) ? Activator.CreateInstance(t) : Convert.ChangeType(value, t);
             if (fi != null) fi.SetValue(obj, value);
             else pi.SetValue(obj, value, null);
+        }
+
+        /// <summary>
+        /// Загрузка записи _iId (если она уже есть) в поля формы
+        /// </summary>
+        protected void LoadRecord<T>(Action<T> fill) where T : XPObject
+        {
+            try
+            {
+                if (_iId == -1) return;
+                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                {
+                    T o = sess.GetObjectByKey<T>(_iId);
+                    if (o != null) fill(o);
+                    sess.Disconnect();
+                }
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Проверка обязательного поля, запись (новой или _iId) и закрытие формы после сохранения
+        /// </summary>
+        protected void SaveRecord<T>(BaseEdit required, string requiredCaption, Func<Session, T> create, Action<Session, T> fill) where T : XPObject
+        {
+            if (required.Text == string.Empty)
+            {
+                XtraMessageBox.Show("Задайте " + requiredCaption + " !?!", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                required.Focus();
+                return;
+            }
+            try
+            {
+                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                {
+                    T o = (_iId != -1) ? sess.GetObjectByKey<T>(_iId) : create(sess);
+                    fill(sess, o);
+                    o.Save();
+                    _iId = o.Oid;
+                    _FlagOK = true;
+                    sess.Disconnect();
+                }
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+            if (_FlagOK) this.Close();
         }
 
         #endregion

@@ -36,61 +36,26 @@ namespace DalvoTia
 
         private void formEdit_MOL_Load(object sender, EventArgs e)
         {
-            try
+            LoadRecord<set_MOL>(o =>
             {
-                if (_iId == -1) return;
-                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-                {
-                    set_MOL o = sess.GetObjectByKey<set_MOL>(_iId);
-                    if (o != null)
-                    {
-                        txtFIO.Text = o.FIO;
-                        txtPhone.Text = o.Phone;
-                        txtEmail.Text = o.Email;
-                        memoComment.Text = o.Comment;
-                        chkDef.Checked = o.fl_def;
-                    }
-                    sess.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+                txtFIO.Text = o.FIO;
+                txtPhone.Text = o.Phone;
+                txtEmail.Text = o.Email;
+                memoComment.Text = o.Comment;
+                chkDef.Checked = o.fl_def;
+            });
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (txtFIO.Text == string.Empty)
+            SaveRecord(txtFIO, "ФИО", sess => new set_MOL(sess) { g_id = Guid.NewGuid().ToString() }, (sess, o) =>
             {
-                XtraMessageBox.Show("Задайте ФИО !?!", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtFIO.Focus();
-                return;
-            }
-            try
-            {
-                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-                {
-                    set_MOL o = (_iId != -1) ? sess.GetObjectByKey<set_MOL>(_iId)
-                                             : new set_MOL(sess) { g_id = Guid.NewGuid().ToString() };
-                    o.FIO = txtFIO.Text;
-                    o.Phone = txtPhone.Text;
-                    o.Email = txtEmail.Text;
-                    o.Comment = memoComment.Text;
-                    o.fl_def = chkDef.Checked;
-                    o.Save();
-                    _iId = o.Oid;
-                    _FlagOK = true;
-                    sess.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
-            if (_FlagOK) this.Close();
+                o.FIO = txtFIO.Text;
+                o.Phone = txtPhone.Text;
+                o.Email = txtEmail.Text;
+                o.Comment = memoComment.Text;
+                o.fl_def = chkDef.Checked;
+            });
         }
     }
 }

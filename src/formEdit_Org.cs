@@ -57,37 +57,23 @@ namespace DalvoTia
 
         private void formEdit_Org_Load(object sender, EventArgs e)
         {
-            try
+            LoadRecord<set_Org>(o =>
             {
-                if (_iId == -1) return;
-                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-                {
-                    set_Org o = sess.GetObjectByKey<set_Org>(_iId);
-                    if (o != null)
-                    {
-                        txtName.Text = o.Name;
-                        memoFullName.Text = o.FullName;
-                        txtINN.Text = o.INN;
-                        txtKPP.Text = o.KPP;
-                        txtOKTMO.Text = o.OKTMO;
-                        memoAdresU.Text = o.AdresU;
-                        memoAdresP.Text = o.AdresP;
-                        txtPhone.Text = o.Phone;
-                        txtRukDolg.Text = o.RukDolg;
-                        txtRukFIO.Text = o.RukFIO;
-                        txtGbDolg.Text = o.GbDolg;
-                        txtGbFIO.Text = o.GbFIO;
-                        txtRSch.Text = o.RSch;
-                        btnEditBank.EditValue = o.Bank;
-                    }
-                    sess.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+                txtName.Text = o.Name;
+                memoFullName.Text = o.FullName;
+                txtINN.Text = o.INN;
+                txtKPP.Text = o.KPP;
+                txtOKTMO.Text = o.OKTMO;
+                memoAdresU.Text = o.AdresU;
+                memoAdresP.Text = o.AdresP;
+                txtPhone.Text = o.Phone;
+                txtRukDolg.Text = o.RukDolg;
+                txtRukFIO.Text = o.RukFIO;
+                txtGbDolg.Text = o.GbDolg;
+                txtGbFIO.Text = o.GbFIO;
+                txtRSch.Text = o.RSch;
+                btnEditBank.EditValue = o.Bank;
+            });
         }
 
         private void btnEditBank_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -97,45 +83,24 @@ namespace DalvoTia
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (txtName.Text == string.Empty)
+            SaveRecord(txtName, "Наименование", sess => new set_Org(sess) { g_id = Guid.NewGuid().ToString() }, (sess, o) =>
             {
-                XtraMessageBox.Show("Задайте Наименование !?!", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtName.Focus();
-                return;
-            }
-            try
-            {
-                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-                {
-                    set_Org o = (_iId != -1) ? sess.GetObjectByKey<set_Org>(_iId)
-                                             : new set_Org(sess) { g_id = Guid.NewGuid().ToString() };
-                    o.Name = txtName.Text;
-                    o.FullName = memoFullName.Text;
-                    o.INN = txtINN.Text;
-                    o.KPP = txtKPP.Text;
-                    o.OKTMO = txtOKTMO.Text;
-                    o.AdresU = memoAdresU.Text;
-                    o.AdresP = memoAdresP.Text;
-                    o.Phone = txtPhone.Text;
-                    o.RukDolg = txtRukDolg.Text;
-                    o.RukFIO = txtRukFIO.Text;
-                    o.GbDolg = txtGbDolg.Text;
-                    o.GbFIO = txtGbFIO.Text;
-                    o.RSch = txtRSch.Text;
-                    // Банк берем в сессии сохранения (ссылка только на объект той же сессии)
-                    o.Bank = (btnEditBank.EditValue == null) ? null : sess.GetObjectByKey<set_SprBank>(((set_SprBank)btnEditBank.EditValue).Oid);
-                    o.Save();
-                    _iId = o.Oid;
-                    _FlagOK = true;
-                    sess.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
-            if (_FlagOK) this.Close();
+                o.Name = txtName.Text;
+                o.FullName = memoFullName.Text;
+                o.INN = txtINN.Text;
+                o.KPP = txtKPP.Text;
+                o.OKTMO = txtOKTMO.Text;
+                o.AdresU = memoAdresU.Text;
+                o.AdresP = memoAdresP.Text;
+                o.Phone = txtPhone.Text;
+                o.RukDolg = txtRukDolg.Text;
+                o.RukFIO = txtRukFIO.Text;
+                o.GbDolg = txtGbDolg.Text;
+                o.GbFIO = txtGbFIO.Text;
+                o.RSch = txtRSch.Text;
+                // Банк берем в сессии сохранения (ссылка только на объект той же сессии)
+                o.Bank = (btnEditBank.EditValue == null) ? null : sess.GetObjectByKey<set_SprBank>(((set_SprBank)btnEditBank.EditValue).Oid);
+            });
         }
     }
 }

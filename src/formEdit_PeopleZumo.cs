@@ -98,11 +98,8 @@ namespace DalvoTia
             if (e.Button.Index != 1) return;
             form_SprZumo form = new form_SprZumo("doc");
             form.ShowDialog();
-            set_SprZumo doc = form.Id > -1 ? sess.GetObjectByKey<set_SprZumo>(form.Id) : null;
-            if (doc == null) return;
-            if (!this.comboPasport.Properties.Items.Contains(doc))
-                this.comboPasport.Properties.Items.Add(doc);
-            this.comboPasport.SelectedItem = doc;
+            if (form.Id > -1)
+                formEdit_VladZumo.Choose(this.comboPasport, sess.GetObjectByKey<set_SprZumo>(form.Id));
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -160,13 +157,6 @@ namespace DalvoTia
             return editor;
         }
 
-        private static DateEdit Date()
-        {
-            DateEdit date = new DateEdit();
-            date.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            return date;
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -180,13 +170,9 @@ namespace DalvoTia
             this.textName = Row("Наименование", new TextEdit(), 4);
             this.textInn = Row("ИНН", new TextEdit(), 5);
             this.textKpp = Row("КПП", new TextEdit(), 6);
-            this.comboPasport = new ComboBoxEdit();
-            this.comboPasport.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton() });
-            this.comboPasport.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            this.comboPasport.ButtonClick += new ButtonPressedEventHandler(this.comboPasport_ButtonClick);
-            Row("Документ", this.comboPasport, 7);
+            this.comboPasport = Row("Документ", formEdit_VladZumo.Lookup(this.comboPasport_ButtonClick), 7);
             this.textPasnum = Row("Серия и номер", new TextEdit(), 8);
-            this.datePasdate = Row("Дата выдачи", Date(), 9);
+            this.datePasdate = Row("Дата выдачи", formEdit_VladZumo.Date(), 9);
             this.textPaskem = Row("Кем выдан", new TextEdit(), 10);
             this.textPodr = Row("Код подразделения", new TextEdit(), 11);
             this.memoAdres = Row("Адрес", new MemoEdit(), 12, 46);

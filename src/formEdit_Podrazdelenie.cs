@@ -38,63 +38,28 @@ namespace DalvoTia
 
         private void formEdit_Podrazdelenie_Load(object sender, EventArgs e)
         {
-            try
+            LoadRecord<set_Podrazdelenie>(o =>
             {
-                if (_iId == -1) return;
-                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-                {
-                    set_Podrazdelenie o = sess.GetObjectByKey<set_Podrazdelenie>(_iId);
-                    if (o != null)
-                    {
-                        txtKod.Text = o.Kod;
-                        txtName.Text = o.Name;
-                        txtFKR.Text = o.FKR;
-                        txtKCSR.Text = o.KCSR;
-                        txtKVR.Text = o.KVR;
-                        chkDef.Checked = o.fl_def;
-                    }
-                    sess.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+                txtKod.Text = o.Kod;
+                txtName.Text = o.Name;
+                txtFKR.Text = o.FKR;
+                txtKCSR.Text = o.KCSR;
+                txtKVR.Text = o.KVR;
+                chkDef.Checked = o.fl_def;
+            });
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (txtName.Text == string.Empty)
+            SaveRecord(txtName, "Наименование", sess => new set_Podrazdelenie(sess) { g_id = Guid.NewGuid().ToString() }, (sess, o) =>
             {
-                XtraMessageBox.Show("Задайте Наименование !?!", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtName.Focus();
-                return;
-            }
-            try
-            {
-                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-                {
-                    set_Podrazdelenie o = (_iId != -1) ? sess.GetObjectByKey<set_Podrazdelenie>(_iId)
-                                                       : new set_Podrazdelenie(sess) { g_id = Guid.NewGuid().ToString() };
-                    o.Kod = txtKod.Text;
-                    o.Name = txtName.Text;
-                    o.FKR = txtFKR.Text;
-                    o.KCSR = txtKCSR.Text;
-                    o.KVR = txtKVR.Text;
-                    o.fl_def = chkDef.Checked;
-                    o.Save();
-                    _iId = o.Oid;
-                    _FlagOK = true;
-                    sess.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
-            if (_FlagOK) this.Close();
+                o.Kod = txtKod.Text;
+                o.Name = txtName.Text;
+                o.FKR = txtFKR.Text;
+                o.KCSR = txtKCSR.Text;
+                o.KVR = txtKVR.Text;
+                o.fl_def = chkDef.Checked;
+            });
         }
     }
 }

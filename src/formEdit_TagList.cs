@@ -36,60 +36,26 @@ namespace DalvoTia
 
         private void formEdit_TagList_Load(object sender, EventArgs e)
         {
-            try
+            LoadRecord<set_TagList>(o =>
             {
-                if (_iId == -1) return;
-                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-                {
-                    set_TagList o = sess.GetObjectByKey<set_TagList>(_iId);
-                    if (o != null)
-                    {
-                        txtTagName.Text = o.TagName;
-                        txtTableName.Text = o.TableName;
-                        txtTableFieldName.Text = o.TableFieldName;
-                        txtFieldType.Text = o.FieldType;
-                        memoComment.Text = o.Comment;
-                    }
-                    sess.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+                txtTagName.Text = o.TagName;
+                txtTableName.Text = o.TableName;
+                txtTableFieldName.Text = o.TableFieldName;
+                txtFieldType.Text = o.FieldType;
+                memoComment.Text = o.Comment;
+            });
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (txtTagName.Text == string.Empty)
+            SaveRecord(txtTagName, "Тэг", sess => new set_TagList(sess), (sess, o) =>
             {
-                XtraMessageBox.Show("Задайте Тэг !?!", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtTagName.Focus();
-                return;
-            }
-            try
-            {
-                using (Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
-                {
-                    set_TagList o = (_iId != -1) ? sess.GetObjectByKey<set_TagList>(_iId) : new set_TagList(sess);
-                    o.TagName = txtTagName.Text;
-                    o.TableName = txtTableName.Text;
-                    o.TableFieldName = txtTableFieldName.Text;
-                    o.FieldType = txtFieldType.Text;
-                    o.Comment = memoComment.Text;
-                    o.Save();
-                    _iId = o.Oid;
-                    _FlagOK = true;
-                    sess.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
-            if (_FlagOK) this.Close();
+                o.TagName = txtTagName.Text;
+                o.TableName = txtTableName.Text;
+                o.TableFieldName = txtTableFieldName.Text;
+                o.FieldType = txtFieldType.Text;
+                o.Comment = memoComment.Text;
+            });
         }
     }
 }

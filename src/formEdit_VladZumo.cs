@@ -100,7 +100,7 @@ namespace DalvoTia
                 Choose(this.comboPravo, sess.GetObjectByKey<set_SprZumo>(form.Id));
         }
 
-        private static void Choose(ComboBoxEdit combo, object item)
+        internal static void Choose(ComboBoxEdit combo, object item)
         {
             if (item == null) return;
             if (!combo.Properties.Items.Contains(item))
@@ -155,7 +155,7 @@ namespace DalvoTia
             return editor;
         }
 
-        private static ComboBoxEdit Lookup(ButtonPressedEventHandler click)
+        internal static ComboBoxEdit Lookup(ButtonPressedEventHandler click)
         {
             ComboBoxEdit combo = new ComboBoxEdit();
             combo.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton() });
@@ -164,7 +164,7 @@ namespace DalvoTia
             return combo;
         }
 
-        private static DateEdit Date()
+        internal static DateEdit Date()
         {
             DateEdit date = new DateEdit();
             date.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });

@@ -82,44 +82,18 @@ namespace DalvoTia
             this.gridViewSelect.OptionsView.ShowGroupPanel = false;
             this.gridViewSelect.DoubleClick += new EventHandler(this.gridViewSelect_DoubleClick);
             this.gridViewSelect.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridViewSelect_FocusedRowChanged);
-            this.panelButtons.Dock = DockStyle.Bottom;
-            this.panelButtons.Height = 36;
             this.lblComment.Location = new System.Drawing.Point(6, 10);
-            this.btnSelect.Text = "Выбрать";
-            this.btnSelect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnSelect.Click += new EventHandler(this.btnSelect_Click);
-            this.btnCancel.Text = "Закрыть";
-            this.btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnSelect.Size = this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.panelButtons.Controls.Add(this.lblComment);
-            this.panelButtons.Controls.Add(this.btnSelect);
-            this.panelButtons.Controls.Add(this.btnCancel);
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(600, 480);
-            this.Controls.Add(this.gridControlSelect);
-            this.Controls.Add(this.panelButtons);
-            this.MinimizeBox = false;
-            this.Name = "form_AnySelect";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = " Выбор";
+            form_BaseSpr.InitSelectForm(this, this.gridControlSelect, this.panelButtons, this.btnSelect, this.btnCancel, this.btnSelect_Click, 600, "form_AnySelect", " Выбор");
             this.Load += new EventHandler(this.form_AnySelect_Load);
-            this.Resize += new EventHandler(this.form_AnySelect_Resize);
             this.ResumeLayout(false);
-        }
-
-        private void form_AnySelect_Resize(object sender, EventArgs e)
-        {
-            this.btnCancel.Location = new System.Drawing.Point(this.panelButtons.Width - 81, 6);
-            this.btnSelect.Location = new System.Drawing.Point(this.panelButtons.Width - 162, 6);
         }
 
         private void form_AnySelect_Load(object sender, EventArgs e)
         {
             try
             {
-                form_AnySelect_Resize(null, null);
+                form_BaseSpr.PlaceSelectButtons(panelButtons, btnSelect, btnCancel);
                 Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer();
                 XPView view = new XPView(sess, _Type, _SelectFields, null);
                 if (_Sorting != null) view.Sorting = _Sorting;

@@ -61,35 +61,9 @@ namespace DalvoTia
             this.treeListSpr.Name = "treeListSpr";
             this.treeListSpr.OptionsBehavior.Editable = false;
             this.treeListSpr.DoubleClick += new EventHandler(this.treeListSpr_DoubleClick);
-            this.panelButtons.Dock = DockStyle.Bottom;
-            this.panelButtons.Height = 36;
-            this.btnSelect.Text = "Выбрать";
-            this.btnSelect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnSelect.Click += new EventHandler(this.btnSelect_Click);
-            this.btnCancel.Text = "Закрыть";
-            this.btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnSelect.Size = this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.panelButtons.Controls.Add(this.btnSelect);
-            this.panelButtons.Controls.Add(this.btnCancel);
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(420, 480);
-            this.Controls.Add(this.treeListSpr);
-            this.Controls.Add(this.panelButtons);
-            this.MinimizeBox = false;
-            this.Name = "form_AnySprTree";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = " Справочник";
+            form_BaseSpr.InitSelectForm(this, this.treeListSpr, this.panelButtons, this.btnSelect, this.btnCancel, this.btnSelect_Click, 420, "form_AnySprTree", " Справочник");
             this.Load += new EventHandler(this.form_AnySprTree_Load);
-            this.Resize += new EventHandler(this.form_AnySprTree_Resize);
             this.ResumeLayout(false);
-        }
-
-        private void form_AnySprTree_Resize(object sender, EventArgs e)
-        {
-            this.btnCancel.Location = new System.Drawing.Point(this.panelButtons.Width - 81, 6);
-            this.btnSelect.Location = new System.Drawing.Point(this.panelButtons.Width - 162, 6);
         }
 
         /// <summary>
@@ -99,7 +73,7 @@ namespace DalvoTia
         {
             try
             {
-                form_AnySprTree_Resize(null, null);
+                form_BaseSpr.PlaceSelectButtons(panelButtons, btnSelect, btnCancel);
                 this.treeListSpr.Columns.Clear();
                 this.treeListSpr.Columns.Add();
                 this.treeListSpr.Columns[0].Caption = "Наименование";

@@ -99,8 +99,6 @@ namespace DalvoTia
             this.gridViewSpr.OptionsView.ShowGroupPanel = false;
             this.gridViewSpr.DoubleClick += new EventHandler(this.gridViewSpr_DoubleClick);
             // кнопки
-            this.panelButtons.Dock = DockStyle.Bottom;
-            this.panelButtons.Height = 36;
             this.btnAdd.Text = "Добавить";
             this.btnAdd.Location = new System.Drawing.Point(6, 6);
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
@@ -110,36 +108,53 @@ namespace DalvoTia
             this.btnDelete.Text = "Удалить";
             this.btnDelete.Location = new System.Drawing.Point(168, 6);
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
-            this.btnSelect.Text = "Выбрать";
-            this.btnSelect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnSelect.Click += new EventHandler(this.btnSelect_Click);
-            this.btnCancel.Text = "Закрыть";
-            this.btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            foreach (SimpleButton b in new SimpleButton[] { btnAdd, btnEdit, btnDelete, btnSelect, btnCancel })
+            foreach (SimpleButton b in new SimpleButton[] { btnAdd, btnEdit, btnDelete })
             {
                 b.Size = new System.Drawing.Size(75, 23);
                 this.panelButtons.Controls.Add(b);
             }
             // form_BaseSpr
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(420, 480);
-            this.Controls.Add(this.gridControlSpr);
-            this.Controls.Add(this.panelButtons);
-            this.MinimizeBox = false;
-            this.Name = "form_BaseSpr";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = " Справочник";
+            InitSelectForm(this, this.gridControlSpr, this.panelButtons, this.btnSelect, this.btnCancel, this.btnSelect_Click, 420, "form_BaseSpr", " Справочник");
             this.Load += new EventHandler(this.form_BaseSpr_Load);
-            this.Resize += new EventHandler(this.form_BaseSpr_Resize);
             this.ResumeLayout(false);
         }
 
-        private void form_BaseSpr_Resize(object sender, EventArgs e)
+        /// <summary>
+        /// Кнопки Выбрать/Закрыть на панели внизу формы выбора и общие свойства формы (form_BaseSpr, form_AnySelect, form_AnySprTree)
+        /// </summary>
+        internal static void InitSelectForm(XtraForm form, Control list, Panel panelButtons, SimpleButton btnSelect, SimpleButton btnCancel,
+            EventHandler select_click, int width, string name, string text)
         {
-            this.btnCancel.Location = new System.Drawing.Point(this.panelButtons.Width - 81, 6);
-            this.btnSelect.Location = new System.Drawing.Point(this.panelButtons.Width - 162, 6);
+            panelButtons.Dock = DockStyle.Bottom;
+            panelButtons.Height = 36;
+            btnSelect.Text = "Выбрать";
+            btnSelect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btnSelect.Click += select_click;
+            btnCancel.Text = "Закрыть";
+            btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btnCancel.DialogResult = DialogResult.Cancel;
+            btnSelect.Size = btnCancel.Size = new System.Drawing.Size(75, 23);
+            panelButtons.Controls.Add(btnSelect);
+            panelButtons.Controls.Add(btnCancel);
+            form.CancelButton = btnCancel;
+            form.ClientSize = new System.Drawing.Size(width, 480);
+            form.Controls.Add(list);
+            form.Controls.Add(panelButtons);
+            form.MinimizeBox = false;
+            form.Name = name;
+            form.ShowInTaskbar = false;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.Text = text;
+            form.Resize += (sender, e) => PlaceSelectButtons(panelButtons, btnSelect, btnCancel);
+        }
+
+        /// <summary>
+        /// Кнопки Выбрать/Закрыть - у правого края панели
+        /// </summary>
+        internal static void PlaceSelectButtons(Panel panelButtons, SimpleButton btnSelect, SimpleButton btnCancel)
+        {
+            btnCancel.Location = new System.Drawing.Point(panelButtons.Width - 81, 6);
+            btnSelect.Location = new System.Drawing.Point(panelButtons.Width - 162, 6);
         }
 
         /// <summary>
@@ -159,7 +174,7 @@ namespace DalvoTia
                 this.btnAdd.Visible = b;
                 this.btnEdit.Visible = b;
                 this.btnDelete.Visible = b;
-                form_BaseSpr_Resize(null, null);
+                PlaceSelectButtons(panelButtons, btnSelect, btnCancel);
 
                 LoadSpr(_iId);
             }
