@@ -34,6 +34,7 @@ namespace DalvoTia
 
         private void formEdit_BaseSprEnumeration_Load(object sender, EventArgs e)
         {
+            if (txtName != null) return; // Load приходит повторно (Mono: при пересоздании окна)
             try
             {
                 // поля формы - по шаблону справочника

@@ -49,7 +49,7 @@ namespace DalvoTia
             txtRSch = AddRow("Расчетный счет", new TextEdit());
             btnEditBank = AddRow("Банк", new ButtonEdit());
             btnEditBank.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
-            btnEditBank.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            btnEditBank.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             btnEditBank.ButtonClick += btnEditBank_ButtonClick;
             AddSaveCancel(btnSave_Click);
             this.Load += formEdit_Org_Load;

@@ -94,6 +94,16 @@ namespace DalvoTia
             try
             {
                 form_BaseSpr.PlaceSelectButtons(panelButtons, btnSelect, btnCancel);
+                if (_EditFormVariant == 2 && sender != null)   // 2 - макеты таблиц (set_TablePrintSettings): добавление и правка
+                {
+                    foreach (int i in new[] { -1, 0 })
+                    {
+                        SimpleButton b = new SimpleButton() { Text = i == -1 ? "Добавить" : "Изменить", Size = btnSelect.Size, Anchor = AnchorStyles.Top | AnchorStyles.Left, Location = new System.Drawing.Point(i == -1 ? 6 : 87, 6) };
+                        b.Click += (o, a) => EditTable(i == -1 ? -1 : (gridViewSelect.FocusedRowHandle < 0 ? -2 : Convert.ToInt32(gridViewSelect.GetRowCellValue(gridViewSelect.FocusedRowHandle, _FieldId))));
+                        panelButtons.Controls.Add(b);
+                    }
+                    lblComment.Left = 168;
+                }
                 Session sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer();
                 XPView view = new XPView(sess, _Type, _SelectFields, null);
                 if (_Sorting != null) view.Sorting = _Sorting;
@@ -131,6 +141,41 @@ namespace DalvoTia
         private void gridViewSelect_DoubleClick(object sender, EventArgs e)
         {
             btnSelect_Click(null, null);
+        }
+
+        /// <summary>
+        /// Добавление (id = -1) или правка макета таблицы, затем список заново - на записанной строке
+        /// </summary>
+        private void EditTable(int id)
+        {
+            if (id == -2) return;
+            formEdit_TablePrintSettings frm = new formEdit_TablePrintSettings(id);
+            frm.ShowDialog();
+            if (!frm.FlagOK) return;
+            _iId = frm.Id;
+            form_AnySelect_Load(null, null);
+        }
+    }
+
+    /// <summary>
+    /// Макет таблицы печатной формы: Код, Наименование, Комментарий
+    /// </summary>
+    public class formEdit_TablePrintSettings : formEdit_BaseSpr
+    {
+        private TextEdit txtKod, txtName;
+        private MemoEdit memoComment;
+
+        public formEdit_TablePrintSettings(int id = -1)
+        {
+            _iId = id;
+            this.ClientSize = new System.Drawing.Size(460, 100);
+            this.Text = " Макет таблицы";
+            txtKod = AddRow("Код", new TextEdit());
+            txtName = AddRow("Наименование", new TextEdit());
+            memoComment = AddRow("Комментарий", new MemoEdit(), 60);
+            AddSaveCancel((o, a) => SaveRecord<set_TablePrintSettings>(txtName, "Наименование", sess => new set_TablePrintSettings(sess),
+                (sess, t) => { t.Kod = txtKod.Text; t.Name = txtName.Text; t.Comment = memoComment.Text; }));
+            LoadRecord<set_TablePrintSettings>(t => { txtKod.Text = t.Kod; txtName.Text = t.Name; memoComment.Text = t.Comment; });
         }
     }
 }

@@ -230,7 +230,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetFocusedRow(int handle, bool fromGrid)
         {
             if (handle >= RowCount) handle = RowCount - 1;
-            if (handle < 0) handle = GridControl.InvalidRowHandle;
+            if (handle < 0) handle = !fromGrid && RowCount > 0 && _focused >= 0 ? _focused : GridControl.InvalidRowHandle; // в виде со строками фокус не снимается
             if (handle == _focused) return;
             int prev = _focused;
             _focused = handle;
