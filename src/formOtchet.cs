@@ -191,8 +191,8 @@ namespace DalvoTia
                 Type targetType = MemberType(target);
                 if (targetType == null || !typeof(set_ReportDetails).IsAssignableFrom(target.DeclaringType)) continue;
                 MemberInfo[] sources = imu.GetType().GetMember(target.Name, BindingFlags.Public | BindingFlags.Instance);
-                if (sources.Length != 1 || MemberType(sources[0]) == null) continue;
-                Type sourceType = MemberType(sources[0]);
+                Type sourceType = sources.Length == 1 ? MemberType(sources[0]) : null;
+                if (sourceType == null) continue;
                 object value = sources[0] is FieldInfo ? ((FieldInfo)sources[0]).GetValue(imu) : ((PropertyInfo)sources[0]).GetValue(imu, null);
                 if (sourceType == targetType) { }
                 else if (Nullable.GetUnderlyingType(sourceType) == targetType) value = value ?? Activator.CreateInstance(targetType);

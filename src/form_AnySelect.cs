@@ -23,7 +23,6 @@ namespace DalvoTia
         private string _FieldComment = string.Empty;
         private SortingCollection _Sorting;
         private int _EditFormVariant = -1;
-        private int _iSprVariant;
 
         private int _iId;
         private bool _FlagOK;
@@ -51,7 +50,6 @@ namespace DalvoTia
         {
             InitializeComponent();
             _iId = id;
-            _iSprVariant = iSprVariant;
             _FlagOK = false;
         }
 

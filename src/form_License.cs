@@ -18,20 +18,7 @@ namespace DalvoTia
 
         public form_License()
         {
-            lblInfo.Location = new Point(16, 16);
-            btnOK.Location = new Point(336, 176);
-            btnOK.Size = new Size(95, 25);
-            btnOK.Text = "OK";
-            btnOK.DialogResult = DialogResult.OK;
-            ClientSize = new Size(446, 214);
-            Controls.Add(lblInfo);
-            Controls.Add(btnOK);
-            AcceptButton = btnOK;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = " Продление лицензии";
+            formAbout.InitDialog(this, lblInfo, btnOK, new Size(446, 214), " Продление лицензии");
             Load += form_License_Load;
         }
 

@@ -38,7 +38,7 @@ namespace DevExpress.Xpo
         private List<object> _visible;
         private bool _loaded;
         private int _deleteCount;
-        private CriteriaOperator _criteria, _filter;
+        private CriteriaOperator _criteria;
         private SortingCollection _sorting;
         private readonly XPBaseObject _owner;
         private readonly XPMemberInfo _ownerRef;
@@ -68,13 +68,6 @@ namespace DevExpress.Xpo
         {
             get { return _criteria; }
             set { _criteria = value; Reload(); }
-        }
-
-        /// <summary>Отбор среди уже прочитанных объектов.</summary>
-        public CriteriaOperator Filter
-        {
-            get { return _filter; }
-            set { _filter = value; _visible = null; }
         }
 
         public SortingCollection Sorting
@@ -120,7 +113,7 @@ namespace DevExpress.Xpo
                 if (_visible == null || _deleteCount != Session.DeleteCount)
                 {
                     _deleteCount = Session.DeleteCount;
-                    var objs = _items.Cast<XPBaseObject>().Where(o => (SelectDeleted || !o.IsDeleted) && Evaluator.Fit(_filter, o));
+                    var objs = _items.Cast<XPBaseObject>().Where(o => SelectDeleted || !o.IsDeleted);
                     _visible = Session.Sort(objs, _sorting, null).Cast<object>().ToList();
                 }
                 return _visible;
@@ -180,7 +173,6 @@ namespace DevExpress.Xpo
 
     public class XPCollection<T> : XPBaseCollection, IEnumerable<T>
     {
-        public XPCollection() : this(XpoDefault.Session) { }
         public XPCollection(Session session) : this(session, null) { }
         public XPCollection(Session session, CriteriaOperator theCriteria, params SortProperty[] sortProperties)
             : base(session, (session ?? XpoDefault.Session).GetClassInfo(typeof(T)), theCriteria, sortProperties) { }

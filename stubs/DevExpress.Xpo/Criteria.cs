@@ -21,9 +21,6 @@ namespace DevExpress.Data.Filtering
         }
 
         public static CriteriaOperator And(params CriteriaOperator[] operands) { return GroupOperator.Combine(GroupOperatorType.And, operands); }
-        public static CriteriaOperator Or(params CriteriaOperator[] operands) { return GroupOperator.Combine(GroupOperatorType.Or, operands); }
-
-        public static bool ReferenceEqualsNull(CriteriaOperator op) { return ReferenceEquals(op, null); }
     }
 
     public class CriteriaOperatorCollection : List<CriteriaOperator>
@@ -34,7 +31,6 @@ namespace DevExpress.Data.Filtering
 
     public class OperandProperty : CriteriaOperator
     {
-        public OperandProperty() { }
         public OperandProperty(string propertyName) { PropertyName = propertyName; }
         public string PropertyName { get; set; }
         public override string ToString() { return "[" + PropertyName + "]"; }
@@ -42,7 +38,6 @@ namespace DevExpress.Data.Filtering
 
     public class OperandValue : CriteriaOperator
     {
-        public OperandValue() { }
         public OperandValue(object value) { Value = value; }
         public object Value { get; set; }
         public override string ToString() { return Value is string ? "'" + Value + "'" : Convert.ToString(Value, CultureInfo.InvariantCulture) ?? "null"; }
@@ -50,7 +45,6 @@ namespace DevExpress.Data.Filtering
 
     public class BinaryOperator : CriteriaOperator
     {
-        public BinaryOperator() { }
         public BinaryOperator(string propertyName, object value, BinaryOperatorType type = BinaryOperatorType.Equal)
             : this(new OperandProperty(propertyName), value as CriteriaOperator ?? new OperandValue(value), type) { }
         public BinaryOperator(CriteriaOperator leftOperand, CriteriaOperator rightOperand, BinaryOperatorType type)
@@ -65,7 +59,6 @@ namespace DevExpress.Data.Filtering
 
     public class GroupOperator : CriteriaOperator
     {
-        public GroupOperator() : this(GroupOperatorType.And) { }
         public GroupOperator(params CriteriaOperator[] operands) : this(GroupOperatorType.And, operands) { }
         public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands) : this(type, (IEnumerable<CriteriaOperator>)operands) { }
         public GroupOperator(GroupOperatorType type, IEnumerable<CriteriaOperator> operands)
@@ -94,7 +87,6 @@ namespace DevExpress.Data.Filtering
 
     public class InOperator : CriteriaOperator
     {
-        public InOperator() { Operands = new CriteriaOperatorCollection(); }
         public InOperator(string propertyName, IEnumerable values) : this(new OperandProperty(propertyName), ToOperands(values)) { }
         public InOperator(CriteriaOperator leftOperand, params CriteriaOperator[] operands)
         {
@@ -114,7 +106,6 @@ namespace DevExpress.Data.Filtering
 
     public class UnaryOperator : CriteriaOperator
     {
-        public UnaryOperator() { }
         public UnaryOperator(UnaryOperatorType type, CriteriaOperator operand) { OperatorType = type; Operand = operand; }
         public UnaryOperator(UnaryOperatorType type, string propertyName) : this(type, new OperandProperty(propertyName)) { }
         public UnaryOperatorType OperatorType { get; set; }
@@ -123,14 +114,11 @@ namespace DevExpress.Data.Filtering
 
     public class NullOperator : UnaryOperator
     {
-        public NullOperator() : base(UnaryOperatorType.IsNull, (CriteriaOperator)null) { }
         public NullOperator(string propertyName) : base(UnaryOperatorType.IsNull, propertyName) { }
-        public NullOperator(CriteriaOperator operand) : base(UnaryOperatorType.IsNull, operand) { }
     }
 
     public class NotOperator : UnaryOperator
     {
-        public NotOperator() : base(UnaryOperatorType.Not, (CriteriaOperator)null) { }
         public NotOperator(CriteriaOperator operand) : base(UnaryOperatorType.Not, operand) { }
     }
 

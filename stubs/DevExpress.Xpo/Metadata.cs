@@ -27,9 +27,8 @@ namespace DevExpress.Xpo
     public class AssociationAttribute : Attribute
     {
         public AssociationAttribute(string name) { Name = name; }
-        public AssociationAttribute(string name, Type elementType) { Name = name; ElementType = elementType; }
+        public AssociationAttribute(string name, Type elementType) : this(name) { }
         public string Name { get; private set; }
-        public Type ElementType { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class)]
@@ -164,7 +163,6 @@ namespace DevExpress.Xpo.Metadata
         public XPClassInfo BaseClass { get; private set; }
         public XPMemberInfo KeyProperty { get; private set; }
         public bool IsPersistent { get { return true; } }
-        public bool IsAbstract { get { return ClassType.IsAbstract; } }
 
         /// <summary>Члены, хранимые в таблице этого класса (без ключа подкласса).</summary>
         internal IList<XPMemberInfo> OwnMembers { get { return _own; } }
@@ -187,8 +185,6 @@ namespace DevExpress.Xpo.Metadata
         {
             get { return Dictionary.Classes.Where(c => ClassType.IsAssignableFrom(c.ClassType)); }
         }
-
-        public bool IsAssignableTo(XPClassInfo other) { return other.ClassType.IsAssignableFrom(ClassType); }
 
         public IEnumerable<XPMemberInfo> PersistentProperties
         {
@@ -301,9 +297,7 @@ namespace DevExpress.Xpo.Metadata
         public int Size { get; private set; }
         public string AssociationName { get; private set; }
         public bool IsCollection { get; private set; }
-        public bool IsAssociationList { get { return IsCollection; } }
         public virtual bool IsPersistent { get { return !IsCollection; } }
-        public string MappingField { get { return Name; } }
 
         public XPClassInfo ReferenceType
         {

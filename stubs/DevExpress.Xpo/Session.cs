@@ -63,8 +63,6 @@ namespace DevExpress.Xpo
         {
             return new SimpleDataLayer(GetConnectionProvider(connectionString, autoCreateOption));
         }
-
-        public static IDataLayer GetDataLayer(IDataStore provider) { return new SimpleDataLayer(provider); }
     }
 
     /// <summary>
@@ -127,7 +125,6 @@ namespace DevExpress.Xpo
 
         public XPClassInfo GetClassInfo(Type classType) { return Dictionary.GetClassInfo(classType); }
         public XPClassInfo GetClassInfo(object theObject) { return Dictionary.GetClassInfo(theObject); }
-        public XPClassInfo GetClassInfo<T>() { return GetClassInfo(typeof(T)); }
 
         #region Чтение
         private static string MapKey(XPClassInfo ci, object key) { return ci.Root.TableName + ":" + key; }
@@ -168,12 +165,6 @@ namespace DevExpress.Xpo
         public T FindObject<T>(CriteriaOperator criteria) { return (T)FindObject(typeof(T), criteria, false); }
         public T FindObject<T>(CriteriaOperator criteria, bool selectDeleted) { return (T)FindObject(typeof(T), criteria, selectDeleted); }
         public Task<T> FindObjectAsync<T>(CriteriaOperator criteria) { return Task.FromResult(FindObject<T>(criteria)); }
-
-        public ICollection GetObjects(XPClassInfo classInfo, CriteriaOperator criteria, SortingCollection sorting, int topSelectedRecords, bool selectDeleted, bool force)
-        {
-            var list = Sort(LoadObjects(classInfo, criteria, selectDeleted), sorting, null);
-            return topSelectedRecords > 0 ? list.Take(topSelectedRecords).ToList() : list;
-        }
 
         /// <summary>Объекты класса и подклассов, удовлетворяющие условию (простые равенства отбираются в SQL, всё условие — в памяти).</summary>
         internal List<XPBaseObject> LoadObjects(XPClassInfo ci, CriteriaOperator criteria, bool selectDeleted)

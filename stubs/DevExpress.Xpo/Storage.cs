@@ -10,7 +10,7 @@ using Mono.Data.Sqlite;
 
 namespace DevExpress.Xpo.DB
 {
-    public enum AutoCreateOption { DatabaseAndSchema, SchemaOnly, None, SchemaAlreadyExists }
+    public enum AutoCreateOption { None = 2 }
     public enum SortingDirection { Ascending, Descending }
 
     /// <summary>Хранилище данных сеанса.</summary>

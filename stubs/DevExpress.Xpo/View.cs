@@ -12,18 +12,17 @@ namespace DevExpress.Xpo
 {
     public class ViewProperty
     {
-        public ViewProperty(string name, SortDirection sorting, CriteriaOperator property, bool group, bool fetch)
+        public ViewProperty(string name, SortDirection sorting, CriteriaOperator property, bool group)
         {
-            Name = name; Sorting = sorting; Property = property; Group = group; Fetch = fetch;
+            Name = name; Sorting = sorting; Property = property; Group = group;
         }
         public string Name { get; set; }
         public CriteriaOperator Property { get; set; }
         public SortDirection Sorting { get; set; }
         public bool Group { get; set; }
-        public bool Fetch { get; set; }
     }
 
-    public enum SortDirection { None, Ascending, Descending }
+    public enum SortDirection { None }
 
     public class ViewPropertiesCollection : List<ViewProperty>
     {
@@ -39,7 +38,6 @@ namespace DevExpress.Xpo
         private SortingCollection _sorting = new SortingCollection();
         private bool _selectDeleted;
 
-        public XPView(Session session, Type objType) : this(session, objType, null, null) { }
         public XPView(Session session, Type objType, string properties) : this(session, objType, properties, null) { }
         public XPView(Session session, Type objType, string properties, CriteriaOperator criteria)
         {
@@ -49,7 +47,7 @@ namespace DevExpress.Xpo
             _criteria = criteria;
             if (properties != null)
                 foreach (string p in properties.Split(';').Select(x => x.Trim()).Where(x => x.Length > 0))
-                    Properties.Add(new ViewProperty(p, SortDirection.None, new OperandProperty(p), false, true));
+                    Properties.Add(new ViewProperty(p, SortDirection.None, new OperandProperty(p), false));
         }
 
         public Session Session { get; private set; }
@@ -65,7 +63,7 @@ namespace DevExpress.Xpo
 
         public ViewProperty AddProperty(string name, CriteriaOperator property)
         {
-            var vp = new ViewProperty(name, SortDirection.None, property, false, true);
+            var vp = new ViewProperty(name, SortDirection.None, property, false);
             Properties.Add(vp);
             Reload();
             return vp;
@@ -81,7 +79,7 @@ namespace DevExpress.Xpo
                 {
                     var objs = Session.LoadObjects(ObjectClassInfo, _criteria, _selectDeleted);
                     objs = Session.Sort(objs, _sorting, null);
-                    _records = objs.Select(o => new ViewRecord(this, o, Properties.Select(p => ToViewValue(Evaluator.Evaluate(p.Property, o))).ToArray())).ToList();
+                    _records = objs.Select(o => new ViewRecord(this, Properties.Select(p => ToViewValue(Evaluator.Evaluate(p.Property, o))).ToArray())).ToList();
                 }
                 return _records;
             }
@@ -129,12 +127,10 @@ namespace DevExpress.Xpo
     public class ViewRecord : ICustomTypeDescriptor
     {
         private readonly object[] _values;
-        private readonly XPBaseObject _object;
 
-        internal ViewRecord(XPView view, XPBaseObject obj, object[] values) { View = view; _object = obj; _values = values; }
+        internal ViewRecord(XPView view, object[] values) { View = view; _values = values; }
 
         public XPView View { get; private set; }
-        public object GetObject() { return _object; }
 
         public object this[int index] { get { return _values[index]; } }
         internal void SetValue(int index, object value) { _values[index] = value; }

@@ -15,7 +15,7 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlPasteType { xlPasteAll = -4104, xlPasteFormats = -4122, xlPasteFormulasAndNumberFormats = 11 }
     public enum XlPasteSpecialOperation { xlPasteSpecialOperationNone = -4142 }
     public enum XlSaveAsAccessMode { xlNoChange = 1 }
-    public enum XlThemeFont { xlThemeFontNone = 0 }
+    public enum XlThemeFont { }
     public enum XlPattern { xlPatternSolid = 1 }
 
     /// <summary>Excel application: holds the open workbooks, the selection and nothing visible.</summary>

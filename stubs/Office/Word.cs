@@ -9,11 +9,11 @@ using System.Text;
 
 namespace Microsoft.Office.Interop.Word
 {
-    public enum WdSaveOptions { wdDoNotSaveChanges = 0, wdPromptToSaveChanges = -2, wdSaveChanges = -1 }
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0, wdSaveChanges = -1 }
     public enum WdGoToItem { wdGoToLine = 3 }
     public enum WdGoToDirection { wdGoToLast = -1 }
     public enum WdRecoveryType { wdFormatOriginalFormatting = 16 }
-    public enum WdReplace { wdReplaceNone = 0, wdReplaceOne = 1, wdReplaceAll = 2 }
+    public enum WdReplace { wdReplaceAll = 2 }
     public enum WdStatistic { wdStatisticPages = 2 }
 
     /// <summary>Word application (the PIA's _Application interface): its documents and the selection; no window.</summary>

@@ -16,9 +16,8 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     /// <summary>Изображения элемента (индексы в коллекциях ленты или сами картинки).</summary>

@@ -41,9 +41,8 @@ namespace DevExpress.XtraBars
     public class PopupMenu : ContextMenuStrip
     {
         public PopupMenu() { ItemLinks.Added += AddView; }
-        public PopupMenu(BarManager manager) : this() { Manager = manager; }
+        public PopupMenu(BarManager manager) : this() { }
 
-        public BarManager Manager { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 
         protected override void Dispose(bool disposing)

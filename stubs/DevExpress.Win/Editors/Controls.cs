@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors.Controls
             SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, object superTip, ToolTipAnchor toolTipAnchor)
         {
             this.kind = kind; this.caption = caption ?? ""; this.width = width; this.enabled = enabled; this.visible = visible;
-            IsLeft = isLeft; ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut;
+            ImageOptions = imageOptions ?? new EditorButtonImageOptions();
             if (appearance != null) Appearance = appearance;
             ToolTip = toolTip; Tag = tag;
         }
@@ -47,10 +47,8 @@ namespace DevExpress.XtraEditors.Controls
         public int Width { get { return width; } set { width = value; OnChanged(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; OnChanged(); } }
         public bool Visible { get { return visible; } set { visible = value; OnChanged(); } }
-        public bool IsLeft { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
-        public KeyShortcut Shortcut { get; set; }
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
         public SerializableAppearanceObject Appearance { get; set; } = new SerializableAppearanceObject();
         /// <summary>Позиция кнопки в коллекции Buttons.</summary>
@@ -130,7 +128,6 @@ namespace DevExpress.XtraEditors.Controls
     public class ComboBoxItemCollection : IList
     {
         protected readonly List<object> list = new List<object>();
-        int update;
         public event EventHandler CollectionChanged;
 
         protected virtual object Normalize(object item)
@@ -158,11 +155,9 @@ namespace DevExpress.XtraEditors.Controls
             for (int i = 0; i < list.Count; i++) if (Equals(list[i], item)) return i;
             return -1;
         }
-        public void BeginUpdate() { update++; }
-        public void EndUpdate() { if (--update <= 0) { update = 0; OnChanged(); } }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 
-        protected void OnChanged() { if (update == 0) CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        protected void OnChanged() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
 
         bool IList.IsReadOnly { get { return false; } }
         bool IList.IsFixedSize { get { return false; } }

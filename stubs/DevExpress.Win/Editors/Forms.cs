@@ -166,7 +166,6 @@ namespace DevExpress.XtraEditors
     }
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
     /// <summary>Две панели с разделителем; Horizontal — панели рядом; SplitterPosition — размер закреплённой панели.</summary>
     public class SplitContainerControl : SplitContainer, ISupportInitialize
@@ -210,17 +209,6 @@ namespace DevExpress.XtraEditors
         {
             get { return position; }
             set { if (position == value) return; position = value; ApplyPosition(); SplitterPositionChanged?.Invoke(this, EventArgs.Empty); }
-        }
-        public SplitPanelVisibility PanelVisibility
-        {
-            get { return Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; }
-            set
-            {
-                Panel1Collapsed = value == SplitPanelVisibility.Panel2;
-                Panel2Collapsed = value == SplitPanelVisibility.Panel1;
-                Panel1.Visible = !Panel1Collapsed;
-                Panel2.Visible = !Panel2Collapsed;
-            }
         }
 
         int Extent { get { return horizontal ? ClientSize.Width : ClientSize.Height; } }

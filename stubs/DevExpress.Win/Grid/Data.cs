@@ -12,15 +12,13 @@ namespace DevExpress.Data
     {
         public CustomSummaryEventArgs(object item, CustomSummaryProcess process, int rowHandle, object fieldValue, object totalValue)
         {
-            Item = item; SummaryProcess = process; RowHandle = rowHandle; FieldValue = fieldValue; TotalValue = totalValue;
+            Item = item; SummaryProcess = process; RowHandle = rowHandle; TotalValue = totalValue;
         }
         public object Item { get; }
         public CustomSummaryProcess SummaryProcess { get; }
         public int RowHandle { get; }
-        public object FieldValue { get; }
         public object TotalValue { get; set; }
         public bool IsTotalSummary => true;
-        public bool IsGroupSummary => false;
     }
 
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);

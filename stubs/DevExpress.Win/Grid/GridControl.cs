@@ -111,8 +111,6 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
 
-        public void RefreshDataSource() { (_mainView as ColumnView)?.RefreshData(); }
-        public void ForceInitialize() { }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -134,9 +132,6 @@ namespace DevExpress.XtraGrid
         }
 
         internal void FocusGrid() { _grid.Focus(); }
-
-        internal int[] GetSelectedRowIndexes()
-            => _grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
 
         // ---------- DataGridView synchronisation ----------
 

@@ -96,7 +96,6 @@ namespace DevExpress.XtraTreeList
             _byId[node.Id] = node;
             node.ImageIndex = imageIndex;
             node.SelectImageIndex = selectImageIndex;
-            node.StateImageIndex = stateImageIndex;
             (parent?.Nodes ?? Nodes).AddCore(node);
             (parent == null ? _tree.Nodes : parent.TreeNode.Nodes).Add(node.TreeNode);
             ApplyStyle(node);
@@ -164,8 +163,7 @@ namespace DevExpress.XtraTreeList
 
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; }
+        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
     }
 
@@ -218,7 +216,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public int ImageIndex { get => TreeNode.ImageIndex; set => TreeNode.ImageIndex = value; }
         public int SelectImageIndex { get => TreeNode.SelectedImageIndex; set => TreeNode.SelectedImageIndex = value; }
-        public int StateImageIndex { get; set; }
 
         public object GetValue(int columnIndex) => columnIndex >= 0 && columnIndex < _values.Length ? _values[columnIndex] : null;
     }

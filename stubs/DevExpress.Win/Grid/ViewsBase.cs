@@ -117,18 +117,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? _rows[_shown[rowHandle]] : null;
         public object GetFocusedRow() => GetRow(_focused);
-        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
 
         public int FocusedRowHandle
         {
             get => _focused;
             set => SetFocusedRow(value, false);
-        }
-
-        public int[] GetSelectedRows()
-        {
-            int[] sel = GridControl?.GetSelectedRowIndexes() ?? new int[0];
-            return sel.Length == 0 && _focused >= 0 ? new[] { _focused } : sel;
         }
 
         public int GetNextVisibleRow(int rowHandle) => rowHandle + 1 < RowCount ? rowHandle + 1 : GridControl.InvalidRowHandle;
@@ -577,9 +570,8 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
         }
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 

@@ -8,8 +8,7 @@ namespace DevExpress.XtraTab
 {
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; private set; }
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; private set; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
