@@ -116,7 +116,7 @@ namespace DalvoTia
             {
                 { "TemplatesDir", dir + "Templates" + Path.DirectorySeparatorChar },
                 { "OutDir", dir + "Out" + Path.DirectorySeparatorChar },
-                { "TmpDir", dir + "Tmp" + Path.DirectorySeparatorChar },
+                { "TmpDir", dir + "tmp" + Path.DirectorySeparatorChar },
                 { "FlLoging", bool.FalseString },
                 { "Service_to_Updates", "http://127.0.0.1/Updates/ReestrImu.Update.xml" },
                 { "Service_URL_Mess", "http://127.0.0.1/ServiceMessage.asmx" },
@@ -129,7 +129,7 @@ namespace DalvoTia
         }
 
         /// <summary>
-        /// Записать в локальные настройки недостающие параметры программы (значения по умолчанию), создать папки Out и Tmp
+        /// Записать в локальные настройки недостающие параметры программы (значения по умолчанию), создать папки Out и tmp
         /// </summary>
         public void FillSettingsParameters()
         {

@@ -255,6 +255,14 @@ namespace DalvoTia
             }
 
             // таблица мест печати
+            if (sess.FindObject<set_PrintPlace>(new BinaryOperator("EnumPrintPlace", (int)cls_PrintSettings.EnumPrintPlace.Free)) == null)
+            {
+                new set_PrintPlace(sess)
+                {
+                    Name = "Отчеты",
+                    EnumPrintPlace = (int)cls_PrintSettings.EnumPrintPlace.Free
+                }.Save();
+            }
             if (sess.FindObject<set_PrintPlace>(new BinaryOperator("EnumPrintPlace", (int)cls_PrintSettings.EnumPrintPlace.CardNedvijImu)) == null)
             {
                 set_PrintPlace sppl = null;

@@ -74,6 +74,14 @@ namespace DalvoTia
             this.Controls.Add(btnSave);
             this.AcceptButton = btnSave;
             this.CancelButton = btnCancel;
+            SetDialogStyle();
+        }
+
+        /// <summary>
+        /// Рамка диалога; задается до создания окна (Mono пересоздает окно при смене рамки)
+        /// </summary>
+        protected void SetDialogStyle()
+        {
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MinimizeBox = false;
             this.MaximizeBox = false;

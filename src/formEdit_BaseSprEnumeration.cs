@@ -24,6 +24,7 @@ namespace DalvoTia
             _iId = id;
             _FlagOK = false;
             this.ClientSize = new System.Drawing.Size(460, 100);
+            SetDialogStyle();   // поля и кнопки добавляются в Load, когда окно уже создано
             this.Load += formEdit_BaseSprEnumeration_Load;
         }
 
@@ -34,7 +35,6 @@ namespace DalvoTia
 
         private void formEdit_BaseSprEnumeration_Load(object sender, EventArgs e)
         {
-            if (txtName != null) return; // Load приходит повторно (Mono: при пересоздании окна)
             try
             {
                 // поля формы - по шаблону справочника

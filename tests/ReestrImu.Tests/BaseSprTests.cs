@@ -130,11 +130,14 @@ namespace ReestrImu.Tests
             using (var frm = OpenSpr(vid))
             {
                 Assert.Empty(Names(frm));
+                int saveButtons = 0;
                 WhileModal<formEdit_BaseSprEnumeration>(() => Click(frm, "btnAdd_Click"), ed =>
                 {
+                    saveButtons = ed.Controls.OfType<SimpleButton>().Count(b => b.Text == "Сохранить");
                     Field<TextEdit>(ed, "txtName").Text = "Вид А";
                     Click(ed, "btnSave_Click");
                 });
+                Assert.Equal(1, saveButtons);   // окно не пересоздано после показа: Load прошел один раз
                 Assert.Equal(new[] { "Вид А" }, Names(frm));
             }
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())

@@ -296,8 +296,8 @@ namespace ReestrImu.Tests
                 var org = new set_Org(s) { g_id = Guid.NewGuid().ToString(), Name = "Наша Организация", INN = "2100000001" };
                 org.Save();
                 SOLRILIAGlobal.oXpo.Org = org;
-                var free = new set_PrintPlace(s) { Name = "Отчеты", EnumPrintPlace = (int)cls_PrintSettings.EnumPrintPlace.Free };
-                free.Save();
+                // место печати "Отчеты" заведено первоначальным заполнением (FirstFillSettingTables)
+                var free = s.FindObject<set_PrintPlace>(new BinaryOperator("EnumPrintPlace", (int)cls_PrintSettings.EnumPrintPlace.Free));
                 var ps = new set_PrintSettings(s) { Name = "Справка" };
                 ps.Save();
                 foreach (string tag in new[] { "<FieldCurrentOrgName>", "<FieldCurrentOrgINN>" })

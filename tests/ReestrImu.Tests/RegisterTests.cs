@@ -170,6 +170,9 @@ namespace ReestrImu.Tests
             Assert.Equal(new[] { "Здания", "Сооружения" }, tree.Nodes[0].Nodes.Select(n => n.GetValue(0).ToString()));
             Assert.Equal(new[] { "Школа №1" }, Names(View(fm, "gridViewBalansoderjatel")));
 
+            // история закрыта; Dock, который при этом задает программа, панели не сдвигает: их размещает контейнер
+            Assert.Equal(DockStyle.None, Field<DevExpress.XtraEditors.SplitContainerControl>(fm, "splitContainerControl3").Panel1.Dock);
+
             var gv = View(fm, "gridViewImu");
             Assert.Equal(new[] { "Забор", "Здание школы" }, Names(gv));
             // подвал: балансовая стоимость того, что числится на рабочую дату
@@ -186,6 +189,21 @@ namespace ReestrImu.Tests
 
             if (!Field<bool>(fm, "_ViewHistory")) Call(fm, "btnViewHistory_Click", null, EventArgs.Empty);
             Assert.Equal("CenaBalans", View(fm, "gridViewHistory").GetRowCellValue(0, "fieldname"));
+
+            // раскладка таблицы сохраняется при закрытии реестра и восстанавливается при открытии - в папке
+            // StartupPath\tmp\ (formMain.ShablonLayoutOnXml); эту папку создает старт (Form1_Load -> FillSettingsParameters)
+            string dir = SOLRILIAGlobal.oApp.BaseDirectory;
+            foreach (string d in Directory.GetDirectories(dir).Where(d => Path.GetFileName(d).ToLower() == "tmp")) Directory.Delete(d, true);
+            SOLRILIAGlobal.oFuncXpo.FillSettingsParameters();
+            Assert.Contains("tmp", Directory.GetDirectories(dir).Select(Path.GetFileName));
+            try
+            {
+                Assert.NotEqual(144, gv.Columns["Name"].Width);
+                gv.Columns["Name"].Width = 144;
+                Assert.Empty(Modal(() => Call(fm, "formMain_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false))));
+                Assert.Equal(144, View(OpenRegister(), "gridViewImu").Columns["Name"].Width);
+            }
+            finally { foreach (string f in Directory.GetFiles(Path.Combine(Application.StartupPath, "tmp"), "shablon_Main_*.xml")) File.Delete(f); }
         }
 
         [Fact]

@@ -178,6 +178,9 @@ namespace DevExpress.XtraEditors
         public SplitContainerControl()
         {
             Orientation = Orientation.Vertical;
+            // панели размещает сам контейнер: Dock, заданный панели, ничего не меняет
+            foreach (SplitterPanel panel in new[] { Panel1, Panel2 })
+                panel.DockChanged += (s, e) => { if (panel.Dock != DockStyle.None) { panel.Dock = DockStyle.None; PerformLayout(); } };
             SplitterMoved += (s, e) =>
             {
                 if (initializing) return;
