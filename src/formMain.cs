@@ -1714,7 +1714,7 @@ namespace DalvoTia
                                     cls_MSExcel.Set_Teg_Param("<FieldImuDvijInventNumber>", ((set_ImuDvij)objImu).InventNumber);
                                     cls_MSExcel.Set_Teg_Param("<FieldImuDvijMarka>", ((set_ImuDvij)objImu).Marka);
                                     cls_MSExcel.Set_Teg_Param("<FieldImuDvijPasport>", ((set_ImuDvij)objImu).Pasport);
-                                    cls_MSExcel.Set_Teg_Param("<FieldImuDvijMOLFIO>", ((set_ImuDvij)objImu).MOL);
+                                    cls_MSExcel.Set_Teg_Param("<FieldImuDvijMOLFIO>", ((set_ImuDvij)objImu).MOL == null ? "" : ((set_ImuDvij)objImu).MOL.FIO);
                                     cls_MSExcel.Set_Teg_Param("<FieldImuDvijPodrazdelenieName>", ((set_ImuDvij)objImu).Podrazdelenie == null ? "" : ((set_ImuDvij)objImu).Podrazdelenie.Name);
 
                                     sTemplateFile = "Карточка движимого имущества.xlt";

@@ -329,13 +329,16 @@ namespace Microsoft.Office.Interop.Excel
                     int b0 = arr.GetLowerBound(0), b1 = arr.GetLowerBound(1);
                     for (int i = 0; i < Math.Min(arr.GetLength(0), R2 - R1 + 1); i++)
                         for (int j = 0; j < Math.Min(arr.GetLength(1), C2 - C1 + 1); j++)
-                            SetCellValue(GetCell(R1 + i, C1 + j, true), arr[b0 + i, b1 + j]);
+                            SetCellValue(GetCell(R1 + i, C1 + j, true), Entered(arr[b0 + i, b1 + j]));
                     return;
                 }
                 for (int r = R1; r <= R2; r++)
-                    for (int c = C1; c <= C2; c++) SetCellValue(GetCell(r, c, true), value);
+                    for (int c = C1; c <= C2; c++) SetCellValue(GetCell(r, c, true), Entered(value));
             }
         }
+
+        /// <summary>As Excel takes an entered value: a leading apostrophe is the text prefix, the rest is stored as text.</summary>
+        static object Entered(object value) => value is string s && s.StartsWith("'") ? s.Substring(1) : value;
 
         public dynamic get_Value(object RangeValueDataType) => Value;
         public void set_Value(object RangeValueDataType, object value) { Value = value; }

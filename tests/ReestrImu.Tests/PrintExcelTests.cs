@@ -61,6 +61,17 @@ namespace ReestrImu.Tests
         }
 
         [Fact]
+        public void MovableCard_PrintsNameOfItsMol()
+        {
+            // As formMain.btnPrint_Click after the licence check, for a movable card: the MOL tag gets the MOL's FIO.
+            var card = new DalvoTia.set_ImuDvij { MOL = new DalvoTia.set_MOL { FIO = "Петров П.П." } };
+            var x = new cls_MSExcel_VFP("Карточка движимого имущества.xlt", new DateTime(2024, 3, 5), templates, outDir);
+            Assert.True(x.Set_Teg_Param("<FieldImuDvijMOLFIO>", card.MOL == null ? "" : card.MOL.FIO));
+            x.ExportTablesToExcel(null, true, false);
+            Assert.Contains("Петров П.П.", Enumerable.Range(1, 30).Select(r => Cell(Output(), r, 1)));
+        }
+
+        [Fact]
         public void SetTegParam_FormatsEachValueType()
         {
             var x = new cls_MSExcel_VFP("Карточка движимого имущества.xlt", new DateTime(2024, 3, 5), templates, outDir);

@@ -139,6 +139,33 @@ namespace ReestrImu.Tests
         }
 
         [Fact]
+        public void PlotCardPrintShowsOwnersShareWithoutExcelTextPrefix()
+        {
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+            {
+                var plot = s.GetObjectByKey<set_UchZumo>(_plot);
+                plot.orname = plot.oropr = plot.dkk = string.Empty;      // как их сохраняет карточка
+                s.Save(plot);
+                s.Save(new set_VladZumo(s) { uch = plot, p = s.GetObjectByKey<set_PeopleZumo>(_owner), dolch = 1, dolzn = 2 });
+            }
+            string outDir = Path.Combine(_dir, "out");
+            Directory.CreateDirectory(outDir);
+            cls_AppParam appParam = SOLRILIAGlobal.oApp.AppParam;
+            SOLRILIAGlobal.oApp.AppParam = new cls_AppParam { TemplatesDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates"), OutDir = outDir };
+            try
+            {
+                OnDialog<formEdit_VladZumo>(v => v.Close());      // таймер окон: сообщения закрываются
+                using (var card = new formEdit_Zumo(_plot, 0)) { card.Show(); Click(card, "btnPrint_Click"); }
+            }
+            finally { SOLRILIAGlobal.oApp.AppParam = appParam; }
+            Assert.Empty(_messages);
+            NPOI.SS.UserModel.ISheet sheet;
+            using (var fs = File.OpenRead(Directory.GetFiles(outDir, "*.xls").Single())) sheet = NPOI.SS.UserModel.WorkbookFactory.Create(fs).GetSheetAt(0);
+            var cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString());
+            Assert.Contains("1/2'", cells);    // строка "'1/2'": апостроф в начале - текстовый префикс Excel
+        }
+
+        [Fact]
         public void EndedRightIsHiddenFromCardUntilEndedRightsAreShown()
         {
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
