@@ -180,7 +180,7 @@ namespace DevExpress.XtraEditors
             Orientation = Orientation.Vertical;
             // панели размещает сам контейнер: Dock, заданный панели, ничего не меняет
             foreach (SplitterPanel panel in new[] { Panel1, Panel2 })
-                panel.DockChanged += (s, e) => { if (panel.Dock != DockStyle.None) { panel.Dock = DockStyle.None; PerformLayout(); } };
+                panel.DockChanged += (s, e) => panel.Dock = DockStyle.None;      // сеттер Dock сам перекладывает контейнер
             SplitterMoved += (s, e) =>
             {
                 if (initializing) return;
