@@ -940,7 +940,7 @@ namespace DalvoTia
                 mse.SetText(7, uch.katzem == null ? string.Empty : uch.katzem.ToString());
                 mse.SetText(8, uch.katzem == null ? string.Empty : uch.katzem.kod);
                 mse.SetText(9, uch.razr == null ? string.Empty : uch.razr.ToString());
-                mse.SetText(10, uch.adres == null ? string.Empty : uch.adres.ToString());
+                mse.SetText(10, uch.adres == null ? string.Empty : uch.adres.ToString() ?? string.Empty);
                 mse.SetText(11, uch.zempl.ToString());
                 mse.SetText(12, uch.zemedizm == null ? string.Empty : uch.zemedizm.ToString());
                 mse.SetText(13, uch.kadstoim.ToString());

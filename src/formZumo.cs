@@ -144,7 +144,7 @@ namespace DalvoTia
                 // With no focused row the cell value is null and unboxing throws. The catch below
                 // logs it and shows the message.
                 Int32 Oid = (Int32)gridViewZumo.GetRowCellValue(iRow, "Oid");
-                string name = (String)gridViewZumo.GetRowCellValue(iRow, "Name");
+                string name = (String)gridViewZumo.GetRowCellValue(iRow, "kadnum");
                 if (DevExpress.XtraEditors.XtraMessageBox.Show(
                         "Действительно удалить участок: \"" + name + "\"", " Сообщение",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question,

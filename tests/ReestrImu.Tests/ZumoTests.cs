@@ -145,6 +145,8 @@ namespace ReestrImu.Tests
             {
                 var plot = s.GetObjectByKey<set_UchZumo>(_plot);
                 plot.orname = plot.oropr = plot.dkk = string.Empty;      // как их сохраняет карточка
+                plot.adres.name = null;                                   // адрес не выбран: карточка сохраняет его без имени
+                s.Save(plot.adres);
                 s.Save(plot);
                 s.Save(new set_VladZumo(s) { uch = plot, p = s.GetObjectByKey<set_PeopleZumo>(_owner), dolch = 1, dolzn = 2 });
             }

@@ -32,7 +32,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            _grid = new DataGridView
+            _grid = new AutoWidthGrid
             {
                 Dock = DockStyle.Fill,
                 VirtualMode = true,
@@ -46,7 +46,8 @@ namespace DevExpress.XtraGrid
                 RowHeadersWidth = 24,
                 BackgroundColor = SystemColors.Window,
                 BorderStyle = BorderStyle.None,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
+                // Last: the grid's own property setters above lay it out before _grid is assigned.
+                LayoutDone = () => FillColumns(null),
             };
             _grid.CellValueNeeded += Grid_CellValueNeeded;
             _grid.CellValuePushed += Grid_CellValuePushed;
@@ -167,6 +168,7 @@ namespace DevExpress.XtraGrid
                 MoveGridFocusCore();
             }
             finally { _syncing = false; }
+            FillColumns(null);
             _footer.Invalidate();
         }
 
@@ -175,16 +177,7 @@ namespace DevExpress.XtraGrid
             DataGridViewColumn gc = c.GridViewColumn;
             var view = (ColumnView)_mainView;
             gc.HeaderText = view.GetHeaderText(c);
-            if (c.OptionsColumn.FixedWidth)
-            {
-                gc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                gc.Width = c.Width;
-            }
-            else
-            {
-                gc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                gc.FillWeight = Math.Min(c.Width, 1000);
-            }
+            if (c.OptionsColumn.FixedWidth) gc.Width = c.Width;
             gc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
             HorzAlignment ha = c.AppearanceHeader.TextOptions.HAlignment;
             if (ha != HorzAlignment.Default) gc.HeaderCell.Style.Alignment = ToAlignment(ha);
@@ -195,6 +188,7 @@ namespace DevExpress.XtraGrid
             if (c.GridViewColumn == null || c.GridViewColumn.DataGridView != _grid) return;
             _syncing = true;
             try { ApplyColumn(c); } finally { _syncing = false; }
+            FillColumns(null);
             _grid.Invalidate();
             _footer.Invalidate();
         }
@@ -249,9 +243,39 @@ namespace DevExpress.XtraGrid
         void Grid_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
             _footer.Invalidate();
-            if (_syncing || !(e.Column.Tag is GridColumn c)) return;
-            if (c.OptionsColumn.FixedWidth || _grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill)
-                (_mainView as ColumnView)?.OnUserResizedColumn(c, e.Column.Width);
+            if (_syncing || !(e.Column.Tag is GridColumn)) return;
+            // The width the user dragged stays; the other columns share the rest, and every width reaches its GridColumn.
+            FillColumns(e.Column);
+            foreach (DataGridViewColumn gc in _grid.Columns)
+                if (gc.Tag is GridColumn c) (_mainView as ColumnView)?.OnUserResizedColumn(c, gc.Width);
+        }
+
+        /// <summary>
+        /// Растягивает колонки без FixedWidth на ширину сетки пропорционально их Width (как ColumnAutoWidth);
+        /// <paramref name="kept"/> сохраняет свою ширину. Режим Fill в Mono возвращает перетащенную ширину назад.
+        /// </summary>
+        void FillColumns(DataGridViewColumn kept)
+        {
+            if (_syncing) return;
+            var fill = _grid.Columns.Cast<DataGridViewColumn>().Where(gc => gc != kept && gc.Tag is GridColumn c && !c.OptionsColumn.FixedWidth).ToList();
+            if (fill.Count == 0) return;
+            VScrollBar vertical = _grid.Controls.OfType<VScrollBar>().FirstOrDefault();
+            int space = _grid.ClientSize.Width - (_grid.RowHeadersVisible ? _grid.RowHeadersWidth : 0) - (vertical != null && vertical.Visible ? vertical.Width : 0)
+                - _grid.Columns.Cast<DataGridViewColumn>().Except(fill).Sum(gc => gc.Width);
+            double total = fill.Sum(gc => (double)((GridColumn)gc.Tag).Width), before = 0;
+            int done = 0;
+            _syncing = true;
+            try
+            {
+                foreach (DataGridViewColumn gc in fill)
+                {
+                    before += ((GridColumn)gc.Tag).Width;
+                    int right = (int)Math.Round(space * before / total);
+                    gc.Width = Math.Max(gc.MinimumWidth, right - done);
+                    done = right;
+                }
+            }
+            finally { _syncing = false; }
         }
 
         void Grid_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
@@ -377,6 +401,13 @@ namespace DevExpress.XtraGrid
             _findPanel.Visible = show;
             if (_findBox.Text != text) _findBox.Text = text;
             if (show) _findBox.Focus();
+        }
+
+        /// <summary>DataGridView, сообщающий об окончании своей раскладки (Mono не поднимает для него событие Layout).</summary>
+        sealed class AutoWidthGrid : DataGridView
+        {
+            internal Action LayoutDone;
+            protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); LayoutDone?.Invoke(); }
         }
 
         /// <summary>Подвал: итоги колонок под их заголовками.</summary>
