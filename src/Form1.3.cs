@@ -73,9 +73,10 @@ namespace DalvoTia
                         }
                     }
 
-                    // The list is sorted by Date descending, so coll[0] is the newest row. An
-                    // empty table makes this index throw, and the catch below shows the message.
-                    barEditItemBaseTimeSave.EditValue = coll[0].Date;
+                    // The list is sorted by Date descending, so the first combo item is the newest
+                    // archive date. With no archive yet nothing is selected.
+                    if (repositoryItemComboBoxBaseTimeSave.Items.Count > 0)
+                        barEditItemBaseTimeSave.EditValue = repositoryItemComboBoxBaseTimeSave.Items[0];
                     sess.Disconnect();
                 }
             }
@@ -601,22 +602,18 @@ namespace DalvoTia
                                 case "w4":
                                     if (bs.Date.AddMonths(2) < time)
                                         fl_w = true;
-                                    pCollection.Add(bs);
                                     break;
                                 case "m2":
                                     if (bs.Date.AddMonths(4) < time)
                                         fl_m = true;
-                                    pCollection.Add(bs);
                                     break;
                                 case "q3":
                                     if (bs.Date.AddMonths(13) < time)
                                         fl_q = true;
-                                    pCollection.Add(bs);
                                     break;
                                 case "y4":
                                     if (bs.Date.AddMonths(61) < time)
                                         fl_y = true;
-                                    pCollection.Add(bs);
                                     break;
                             }
                         }
@@ -728,7 +725,7 @@ namespace DalvoTia
 
         /// <summary>
         /// Shifts the quarterly slots. The q3 file and row are dropped, q2 and q1 move up, and the
-        /// row marked "m4" becomes q1.
+        /// current m2 becomes q1.
         /// </summary>
         private void New_Quater(Session sess, XPCollection<Base_Settings> coll)
         {
@@ -744,7 +741,7 @@ namespace DalvoTia
                 adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "q1"));
                 adt.Param = "q2";
                 adt.Save();
-                adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "m4"));
+                adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "m2"));
                 adt.Param = "q1";
                 adt.Save();
             }
