@@ -130,13 +130,9 @@ namespace DalvoTia
                     // The program is copied into the temp folder under its own file name and
                     // started from there rather than from the utils folder.
                     string partFilePath = Path.Combine(tempFolder, programFileInfo.Name);
-                    // An existing copy in the temp folder is reused and never overwritten, so a
-                    // newer file in utils is not picked up while an older copy with the same name
-                    // remains there.
-                    if (!File.Exists(partFilePath))
-                    {
-                        File.Copy(programFileInfo.FullName, partFilePath);
-                    }
+                    // An existing copy in the temp folder is always overwritten, so the file
+                    // from utils is the one that is started.
+                    File.Copy(programFileInfo.FullName, partFilePath, true);
 
 
                     ProcessStartInfo psi = new ProcessStartInfo(partFilePath);
@@ -426,7 +422,7 @@ namespace DalvoTia
                                 {
                                     guid = System.Guid.NewGuid().ToString(),
                                     street_guid = ((string)dt1.Rows[z]["Kod_ul"]).Trim() == string.Empty ? string.Empty :
-                                    uow3.FindObject<set_Kladr>(new BinaryOperator("code", ((string)dt1.Rows[z]["Kod_ul"]).Trim())).guid,
+                                    uow3.FindObject<set_Kladr>(new BinaryOperator("code", ((string)dt1.Rows[z]["Kod_ul"]).Trim()))?.guid ?? string.Empty,
                                     name = ((string)dt1.Rows[z]["Adres"]).Trim(),
                                     house = ((string)dt1.Rows[z]["Dom"]).Trim() == string.Empty ? string.Empty :
                                     ((string)dt1.Rows[z]["Dom"]).Trim() + (((string)dt1.Rows[z]["Korp"]).Trim() == string.Empty ? string.Empty :
@@ -474,7 +470,8 @@ namespace DalvoTia
                             namef = ((string)dt1.Rows[z]["Fio2"]).Trim(),
                             names = ((string)dt1.Rows[z]["Fio1"]).Trim(),
                             namet = ((string)dt1.Rows[z]["Fio3"]).Trim(),
-                            pasport = uow1.FindObject<set_SprZumo>(new BinaryOperator("kod", Convert.ToInt32(dt1.Rows[z]["D_lich"]))),
+                            pasport = uow1.FindObject<set_SprZumo>(new GroupOperator(GroupOperatorType.And,
+                             new BinaryOperator("type", "doc"), new BinaryOperator("kod", Convert.ToInt32(dt1.Rows[z]["D_lich"])))),
                             pasnum = ((string)dt1.Rows[z]["P_s"]).Trim(),
                             pasdate = Convert.ToDateTime(dt1.Rows[z]["D_v"]) == (new DateTime(1899, 12, 30)) ? DateTime.MinValue : Convert.ToDateTime(dt1.Rows[z]["D_v"]),
                             paskem = ((string)dt1.Rows[z]["P_v"]).Trim(),
@@ -483,7 +480,7 @@ namespace DalvoTia
                             {
                                 guid = System.Guid.NewGuid().ToString(),
                                 street_guid = ((string)dt1.Rows[z]["Kod_ul"]).Trim() == string.Empty ? string.Empty :
-                                    uow3.FindObject<set_Kladr>(new BinaryOperator("code", ((string)dt1.Rows[z]["Kod_ul"]).Trim())).guid,
+                                    uow3.FindObject<set_Kladr>(new BinaryOperator("code", ((string)dt1.Rows[z]["Kod_ul"]).Trim()))?.guid ?? string.Empty,
                                 name = ((string)dt1.Rows[z]["Adres"]).Trim(),
                                 house = ((string)dt1.Rows[z]["Dom"]).Trim() == string.Empty ? string.Empty :
                                     ((string)dt1.Rows[z]["Dom"]).Trim() + (((string)dt1.Rows[z]["Korp"]).Trim() == string.Empty ? string.Empty :
