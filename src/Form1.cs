@@ -232,6 +232,7 @@ namespace DalvoTia
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, " Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Close();
             }
         }
 
@@ -304,6 +305,7 @@ namespace DalvoTia
             catch (Exception ex1)
             {
                 XtraMessageBox.Show(ex1.Message, " Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
     }
