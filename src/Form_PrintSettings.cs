@@ -69,8 +69,8 @@ namespace DalvoTia
                 // designer ClientSize of 963 by 607.
                 this.Location = cls_App.GetStartPositionPoint(Cursor.Position.X - 300, Cursor.Position.Y - 100, this.Width, this.Height);
 
-                LoadPrintSettings();
                 LoadTablePrintSettingsFields();
+                LoadPrintSettings();
             }
             catch (Exception ex)
             {
@@ -707,8 +707,8 @@ namespace DalvoTia
 
         /// <summary>
         /// Enables a table tab only when the menu has that table, then reloads the table-fields
-        /// grid. It returns early, without refreshing the tabs or the grid, when no menu row is
-        /// focused, for example when the menu list is empty.
+        /// grid. When no menu row is focused, for example when the menu list is empty, it disables
+        /// the tabs, clears the grid and returns early.
         /// </summary>
         private void gridViewPrintMenu_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
@@ -718,7 +718,13 @@ namespace DalvoTia
             if ((focusedRowhandle >= 0) && (gridViewPrintMenu.GetRow(focusedRowhandle) != null))
                 id = (int)((ViewRecord)gridViewPrintMenu.GetRow(focusedRowhandle))["Oid"];
             else
+            {
+                xtraTabPageTable1.PageEnabled = false;
+                xtraTabPageTable2.PageEnabled = false;
+                xtraTabPageTable3.PageEnabled = false;
+                xtraTabControlTables_SelectedPageChanged(null, null);
                 return;
+            }
 
             try
             {
