@@ -26,7 +26,7 @@ namespace DalvoTia.OutProject
 			object[,] charFormats = new object[textLength + 1, 14];
 			string fontName;
 			string fontStyle;
-			int fontSize;
+			double fontSize;
 			bool strikethrough;
 			bool superscript;
 			bool subscript;
@@ -34,7 +34,7 @@ namespace DalvoTia.OutProject
 			bool shadow;
 			int underline;
 			int themeColor;
-			int tintAndShade;
+			double tintAndShade;
 			int themeFont;
 			// Starts true so the first character always opens a run and the comparisons below
 			// never read an empty row.
@@ -46,20 +46,20 @@ namespace DalvoTia.OutProject
 			{
 				fontName = (string)_oExcel[charIndex, 1].Font.Name;
 				fontStyle = (string)_oExcel[charIndex, 1].Font.FontStyle;
-				fontSize = (int)_oExcel[charIndex, 1].Font.Size;
+				fontSize = (double)_oExcel[charIndex, 1].Font.Size;
 				strikethrough = (bool)_oExcel[charIndex, 1].Font.Strikethrough;
 				superscript = (bool)_oExcel[charIndex, 1].Font.Superscript;
-				subscript = (bool)_oExcel[charIndex, System.Type.Missing].Font.Subscript;
+				subscript = (bool)_oExcel[charIndex, 1].Font.Subscript;
 				outlineFont = (bool)_oExcel[charIndex, 1].Font.OutlineFont;
 				shadow = (bool)_oExcel[charIndex, 1].Font.Shadow;
 				underline = (int)_oExcel[charIndex, 1].Font.Underline;
 				themeColor = (int)_oExcel[charIndex, 1].Font.ThemeColor;
-				tintAndShade = (int)_oExcel[charIndex, 1].Font.TintAndShade;
+				tintAndShade = (double)_oExcel[charIndex, 1].Font.TintAndShade;
 				themeFont = (int)_oExcel[charIndex, 1].Font.ThemeFont;
 				if (isNewFormat
 					|| (string)charFormats[formatCount, 1] != fontName
 					|| (string)charFormats[formatCount, 2] != fontStyle
-					|| (int)charFormats[formatCount, 3] != fontSize
+					|| (double)charFormats[formatCount, 3] != fontSize
 					|| (bool)charFormats[formatCount, 4] != strikethrough
 					|| (bool)charFormats[formatCount, 5] != superscript
 					|| (bool)charFormats[formatCount, 6] != subscript
@@ -67,7 +67,7 @@ namespace DalvoTia.OutProject
 					|| (bool)charFormats[formatCount, 8] != shadow
 					|| (int)charFormats[formatCount, 9] != underline
 					|| (int)charFormats[formatCount, nMaxSizeArraySheetsCount] != themeColor
-					|| (int)charFormats[formatCount, 11] != tintAndShade
+					|| (double)charFormats[formatCount, 11] != tintAndShade
 					|| (int)charFormats[formatCount, 12] != themeFont)
 				{
 					isNewFormat = true;
