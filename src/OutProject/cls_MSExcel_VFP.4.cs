@@ -34,7 +34,7 @@ namespace DalvoTia.OutProject {
             bool RowNDS = false;
             int nFormatLineNum = 0;
             // Only the first column named FORMATLINE, in any letter case, is used.
-            for (int nField = 0; (nField < _dt.Columns.Count); nField = (nField + 1)) {
+            for (int nField = 0; (_dt != null) && (nField < _dt.Columns.Count); nField = (nField + 1)) {
                 if ((_dt.Columns[nField].ColumnName.ToUpper() == "FORMATLINE")) {
                     RowNDS = true;
                     nFormatLineNum = nField;
@@ -70,7 +70,7 @@ namespace DalvoTia.OutProject {
                         cItemNumber = SOLRILIAGlobal.oFunc.FindSubstringInString(cNumber, " ", iItem);
                     }
                 }
-                if ((_dt.Rows.Count > 0)) {
+                if ((_dt != null) && (_dt.Rows.Count > 0)) {
                     int nRec = _dt.Rows.Count;
                     int nField = _dt.Columns.Count;
                     string cRange = string.Empty;
