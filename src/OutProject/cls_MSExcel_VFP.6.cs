@@ -182,7 +182,7 @@ namespace DalvoTia.OutProject
                         m_aSheetsCountNumShablon[i] = m_aSheetsCountNumShablon[i] + 1;
                     }
 
-                    if (m_aSheetsCountNumInsert[i] > nSheet)
+                    if (m_aSheetsCountNumInsert[i] >= nSheet)
                     {
                         m_aSheetsCountNumInsert[i] = m_aSheetsCountNumInsert[i] + 1;
                     }
