@@ -90,8 +90,11 @@ namespace DalvoTia.OutProject
                             }
                             FormatLineDelete();
 
-                            oSheet.Select(Type.Missing);
-                            ((Excel.Range)oSheet.Cells[1, 1]).Select();
+                            if (oSheet != null)
+                            {
+                                oSheet.Select(Type.Missing);
+                                ((Excel.Range)oSheet.Cells[1, 1]).Select();
+                            }
                         }
 
 
