@@ -110,10 +110,10 @@ namespace DalvoTia.OutProject
                     nTmpTegSize = cVar.IndexOf(">");
                     if (nTmpTegSize >= 0)
                     {
-                        // Extracts the parameter between the tag prefix and '>', skipping one
-                        // extra character after the prefix; for "<ШрРазмер=12>" with prefix
+                        // Extracts the parameter between the tag prefix and '>'; for
+                        // "<ШрРазмер=12>" with prefix
                         // "<ШрРазмер=" this takes the text after '=' up to '>'.
-                        cVar = cVar.Substring(_cStr.Length + 1, nTmpTegSize - _cStr.Length - 1);
+                        cVar = cVar.Substring(_cStr.Length, nTmpTegSize - _cStr.Length);
                         cTag = _cStr + cVar + ">";
                         // Builds the closing tag by inserting '/' after '<', e.g. "<Ж>" becomes
                         // "</Ж>".
