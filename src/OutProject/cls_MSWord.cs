@@ -111,7 +111,7 @@ namespace DalvoTia.OutProject
         public object ExportToWord(DataSet _ds = null, string file_open = "", string file_save = "", bool fl_visible = true, bool fl_close = false)
         {
             if (file_open == string.Empty) file_open = SOLRILIAGlobal.oFunc.ADDBS(_template_dir) + _template_name;
-            if (file_save == string.Empty) file_save = SOLRILIAGlobal.oFunc.ADDBS(_out_dir) + DateTime.Now.ToShortDateString() + " " + Path.GetFileNameWithoutExtension(_template_name) + ".doc";
+            if (file_save == string.Empty) file_save = SOLRILIAGlobal.oFunc.ADDBS(_out_dir) + string.Join("-", DateTime.Now.ToShortDateString().Split(Path.GetInvalidFileNameChars())) + " " + Path.GetFileNameWithoutExtension(_template_name) + ".doc";
             if (!this.Open(file_open, false))
             {
                 this.Close();
@@ -352,7 +352,7 @@ namespace DalvoTia.OutProject
                 object[] args = new object[] { 0, 0, false };
 
                 wordApp.GetType().InvokeMember("Quit",
-                                BindingFlags.SetProperty, null, wordApp, args);
+                                BindingFlags.InvokeMethod, null, wordApp, args);
                 return true;
             }
             catch

@@ -23,7 +23,7 @@ namespace Microsoft.Office.Interop.Word
         public Documents Documents { get; }
         public Selection Selection { get; }
         public bool Visible { get; set; }
-        public void Quit() { foreach (var d in Documents.List.ToList()) d.Close(); }
+        public void Quit(object SaveChanges = null, object OriginalFormat = null, object RouteDocument = null) { foreach (var d in Documents.List.ToList()) d.Close(); }
     }
 
     public class Application : _Application { }
