@@ -1117,10 +1117,10 @@ namespace DalvoTia
             {
                 // The template's image field wins; otherwise ImageIndex is assumed and written
                 // back into the template so later steps see the same name.
-                if (_SprShablonView.FieldImage != null && _SprShablonView.FieldImage != string.Empty) FieldImageIndex = _SprShablonView.FieldImage;
+                if (_SprShablonView != null && _SprShablonView.FieldImage != null && _SprShablonView.FieldImage != string.Empty) FieldImageIndex = _SprShablonView.FieldImage;
                 else
                 {
-                    _SprShablonView.FieldImage = "ImageIndex";
+                    if (_SprShablonView != null) _SprShablonView.FieldImage = "ImageIndex";
                     FieldImageIndex = "ImageIndex";
                 }
             }
