@@ -180,9 +180,9 @@ namespace DalvoTia
         {
             #region *** кодовая страница ***
             string file = "Regions";
-            if (!GetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), file + ".DBF")).Equals((byte)38))
+            if (!GetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), "FIAS", file + ".DBF")).Equals((byte)38))
             {
-                SetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), file + ".DBF"), 866);
+                SetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), "FIAS", file + ".DBF"), 866);
             }
             #endregion
 
@@ -268,6 +268,11 @@ namespace DalvoTia
                 exitCode = proc.ExitCode;
             }
             File.Delete(dbpath + code + ".dbf.7z");
+            if (exitCode != 0)
+            {
+                this.ErrorMessage = string.Format("Ошибка распаковки архива: код {0}", exitCode);
+                return;
+            }
             #endregion
 
             #region *** кодовая страница ***
@@ -289,6 +294,7 @@ namespace DalvoTia
             catch (Exception ex)
             {
                 this.ErrorMessage = ex.Message;
+                return;
             }
             finally
             {
