@@ -146,7 +146,7 @@ namespace DalvoTia
             // object itself.
             foreach (XPMemberInfo xpMemberInfo in xpCollection.ObjectClassInfo.PersistentProperties)
             {
-                addingColumn = new DataColumn(xpMemberInfo.Name, xpMemberInfo.MemberType);
+                addingColumn = new DataColumn(xpMemberInfo.Name, Nullable.GetUnderlyingType(xpMemberInfo.MemberType) ?? xpMemberInfo.MemberType);
                 addingColumn.AllowDBNull = true;
                 res.Columns.Add(addingColumn);
                 count++;
@@ -180,10 +180,9 @@ namespace DalvoTia
             int count = 0;
             foreach (ViewProperty vp in xpView.Properties)
             {
-                // Column types come from the first record, so the view must hold at least one
-                // record.
-                PropertyDescriptor pd = ((ICustomTypeDescriptor)xpView[0]).GetProperties()[vp.Name];
-                addingColumn = new DataColumn(vp.Name, pd.PropertyType);
+                // Column types come from the first record; an empty view gets object columns.
+                PropertyDescriptor pd = xpView.Count > 0 ? ((ICustomTypeDescriptor)xpView[0]).GetProperties()[vp.Name] : null;
+                addingColumn = new DataColumn(vp.Name, pd != null ? pd.PropertyType : typeof(object));
                 addingColumn.AllowDBNull = true;
                 res.Columns.Add(addingColumn);
                 count++;
@@ -219,11 +218,9 @@ namespace DalvoTia
             }
             else
             {
-                using (var myODB = new DevExpress.Xpo.SimpleDataLayer(XpoDefault.GetConnectionProvider(conn_string == string.Empty ? Connection_stringLocal : conn_string, DevExpress.Xpo.DB.AutoCreateOption.None)))
-                {
-                    Session session = new Session(myODB);
-                    return session;
-                }
+                var myODB = new DevExpress.Xpo.SimpleDataLayer(XpoDefault.GetConnectionProvider(conn_string == string.Empty ? Connection_stringLocal : conn_string, DevExpress.Xpo.DB.AutoCreateOption.None));
+                Session session = new Session(myODB);
+                return session;
             }
         }
 
@@ -246,9 +243,9 @@ namespace DalvoTia
                 // The dictionary lists all registered persistent types up front, because a
                 // thread-safe layer cannot add types later.
                 XPDictionary xPDictionary = XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary;
-                IDataStore dataStore = XpoDefault.GetConnectionProvider(url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring, DevExpress.Xpo.DB.AutoCreateOption.None);
+                IDataStore dataStore = WebSessionFlag ? null : XpoDefault.GetConnectionProvider(url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring, DevExpress.Xpo.DB.AutoCreateOption.None);
                 // In web mode the argument is read as a service URL, and an empty one falls back
-                // to Service_URL_Xpo. The provider made above is replaced.
+                // to Service_URL_Xpo. No SQL provider is made in that mode.
                 if (WebSessionFlag)
                 {
                     dataStore = new AldatixWebDataStore(url_or_connectionstring == string.Empty ? Service_URL_Xpo : url_or_connectionstring);
@@ -278,7 +275,7 @@ namespace DalvoTia
             else
             {
                 XPDictionary xPDictionary = XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary;
-                IDataStore dataStore = XpoDefault.GetConnectionProvider(url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring, DevExpress.Xpo.DB.AutoCreateOption.None);
+                IDataStore dataStore = WebSessionFlag ? null : XpoDefault.GetConnectionProvider(url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring, DevExpress.Xpo.DB.AutoCreateOption.None);
                 if (WebSessionFlag)
                 {
                     dataStore = new AldatixWebDataStore(url_or_connectionstring == string.Empty ? Service_URL_Xpo : url_or_connectionstring);
@@ -303,18 +300,15 @@ namespace DalvoTia
             if (_SessionStoreSQL != null && _SessionStoreSQL.IsConnected && fl_new_sess == false) return _SessionStoreSQL;
             if (WebSessionFlag)
             {
-                using (var myODB = new DevExpress.Xpo.SimpleDataLayer(new AldatixWebDataStore(url_or_connectionstring == string.Empty ? this.Service_URL_Xpo : url_or_connectionstring)))
-                {
-                    Session session = new Session(myODB);
-                    return session;
-                }
+                var myODB = new DevExpress.Xpo.SimpleDataLayer(new AldatixWebDataStore(url_or_connectionstring == string.Empty ? this.Service_URL_Xpo : url_or_connectionstring));
+                Session session = new Session(myODB);
+                return session;
             }
             else
             {
-                string conn = MSSqlConnectionProvider.GetConnectionString("dbserver.example\\sqlexpress", "sa", "<password>", "ReestrImu");
-                XpoDefault.Session.ConnectionString = conn;
-                XpoDefault.DataLayer = XpoDefault.GetDataLayer(conn, DevExpress.Xpo.DB.AutoCreateOption.None);
-                DevExpress.Xpo.Session session = new Session();
+                string conn = url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring;
+                IDataLayer dataLayer = XpoDefault.GetDataLayer(conn, DevExpress.Xpo.DB.AutoCreateOption.None);
+                DevExpress.Xpo.Session session = new Session(dataLayer);
                 return session;
             }
         }
