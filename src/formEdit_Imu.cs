@@ -257,11 +257,10 @@ namespace DalvoTia
                     cmbBalansoderjatel, -1, -1, CriteriaOperator.Parse("FlBalans = ?", true));
 
                 // Preselects the balance holder passed in. The combo was filled from Session, and
-                // the passed object may belong to another session, so the match depends on how the
-                // editor compares items.
+                // the passed object may belong to another session, so its copy from Session is used.
                 if (_Balansoderjatel != null)
                 {
-                    cmbBalansoderjatel.EditValue = _Balansoderjatel;
+                    cmbBalansoderjatel.EditValue = Session.GetObjectByKey<set_Kontragent>(_Balansoderjatel.Oid);
                 }
 
                 /// Начинаем заполнять комбобоксы
@@ -339,7 +338,7 @@ namespace DalvoTia
                 // as null or as DBNull. The cast to int in the query fails on the server if any
                 // NumReestr is not numeric. The number is only proposed: another user can take it
                 // before this form saves.
-                if (objMaxNumReestr != null)
+                if (objMaxNumReestr != null && objMaxNumReestr != DBNull.Value)
                       iNewNumReestr = Convert.ToInt32(objMaxNumReestr) + 1;
                 
                 
