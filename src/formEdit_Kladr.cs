@@ -69,9 +69,11 @@ namespace DalvoTia
                     // With no guid given, browsing starts at the children of the region marked
                     // "bydefault". If no region is marked, _Region is null, and the catch below
                     // shows the error.
+                    String listParent;
                     if (_ParentGuid == string.Empty || _ParentGuid == null)
                     {
                         _ParentGuid = _Region.aoguid;
+                        listParent = _ParentGuid;
                     }
                     else
                     {
@@ -79,12 +81,12 @@ namespace DalvoTia
                         textFlat.EditValue = _Flat;
                         DalvoTia.set_Kladr _Kladr = (DalvoTia.set_Kladr)(uow.FindObject(typeof(DalvoTia.set_Kladr),
                    new BinaryOperator("guid", _ParentGuid), false));
-                        // Step up to the entry's parent so the list shows the level that holds the
-                        // saved entry. If the guid is not found, this becomes null.
-                        _ParentGuid = _Kladr?.parent;
+                        // List the entry's parent level, which holds the saved entry. _ParentGuid
+                        // keeps the saved entry. If the guid is not found, the listed parent is null.
+                        listParent = _Kladr?.parent;
                     }
                     _xpView = new XPView(uow, typeof(DalvoTia.set_Kladr), "guid; name; lvl; parent",
-                  new BinaryOperator("parent", _ParentGuid));
+                  new BinaryOperator("parent", listParent));
                     gridControlKladr.DataSource = _xpView;
                     gridViewKladr.Columns["guid"].Visible = false;
                     gridViewKladr.Columns["lvl"].Visible = false;
@@ -174,9 +176,8 @@ namespace DalvoTia
             _House = textHouse.Text;
             _Flat = textFlat.Text;
             _Adres = memoAdres.Text;
-            // The focused row's guid is saved, not _ParentGuid. On reopening, Load lists that
-            // row's level.
-            _ParentGuid = (String)gridViewKladr.GetFocusedRowCellValue("guid");
+            // _ParentGuid, which the address text follows, is saved. On reopening, Load lists that
+            // entry's level.
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
