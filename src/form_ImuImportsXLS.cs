@@ -279,6 +279,11 @@ namespace DalvoTia
                             
 
                             oPodRazdelImu = (set_PodRazdelImu)oSession.FindObject(typeof(set_PodRazdelImu), new BinaryOperator("Sch", kladr));
+                            if (oPodRazdelImu == null)
+                            {
+                                progressBarImport.PerformStep();
+                                continue;
+                            }
                             oTypeReestr = (set_TypeReestr)oSession.FindObject(typeof(set_TypeReestr), new BinaryOperator("EnumTypeReestr", iTypeReestr));
                             oPodrazdelenie = (set_Podrazdelenie)oSession.FindObject(typeof(set_Podrazdelenie), new BinaryOperator("Name", ((string)dtVHod.Rows[i]["Imxr"]).Trim()));
                             oMOL = (set_MOL)oSession.FindObject(typeof(set_MOL), new BinaryOperator("FIO", ((string)dtVHod.Rows[i]["Immol"]).Trim()));
@@ -414,6 +419,7 @@ namespace DalvoTia
                                     iNumMaxRestr = iNumMaxRestr + 1;
                                     oNeDvij = new set_ImuNeDvij(oSession)
                                     {
+                                        NumReestr = iNumMaxRestr.ToString(),
                                         old_id = (int)dtVHod.Rows[i]["id_mat"],
                                         old_kod = ((string)dtVHod.Rows[i]["kodmat"]).Trim(),
                                         import = true,
@@ -452,9 +458,9 @@ namespace DalvoTia
                                 // Documents flagged FlMain are deleted and purged before the row's
                                 // incoming document is attached, so only one main document stays
                                 // linked after synchronisation.
-                                if (sAddbzed.Substring(17, 1) == "1")
+                                if (sAddbzed.Substring(17, 1) == "1" && oDocumentImuIn != null)
                                 {
-                                    foreach (set_DocumentImuIn item in oNeDvij.DocumentsImuIn)
+                                    foreach (set_DocumentImuIn item in oNeDvij.DocumentsImuIn.Cast<set_DocumentImuIn>().ToList())
                                     {
                                         if (item.FlMain)
                                         {
@@ -464,9 +470,9 @@ namespace DalvoTia
                                     }
                                     oNeDvij.DocumentsImuIn.Add(oDocumentImuIn);
                                 }
-                                if (sAddbzed.Substring(18, 1) == "1")
+                                if (sAddbzed.Substring(18, 1) == "1" && oDocumentImuOut != null)
                                 {
-                                    foreach (set_DocumentImuOut item in oNeDvij.DocumentsImuOut)
+                                    foreach (set_DocumentImuOut item in oNeDvij.DocumentsImuOut.Cast<set_DocumentImuOut>().ToList())
                                     {
                                         if (item.FlMain)
                                         {
@@ -524,9 +530,9 @@ namespace DalvoTia
                                 if (sNedvij.Substring(14, 1) == "1") oDvij.MOL = oMOL;
                                 if (sNedvij.Substring(15, 1) == "1") oDvij.Podrazdelenie = oPodrazdelenie;
 
-                                if (sNedvij.Substring(16, 1) == "1")
+                                if (sNedvij.Substring(16, 1) == "1" && oDocumentImuIn != null)
                                 {
-                                    foreach (set_DocumentImuIn item in oDvij.DocumentsImuIn)
+                                    foreach (set_DocumentImuIn item in oDvij.DocumentsImuIn.Cast<set_DocumentImuIn>().ToList())
                                     {
                                         if (item.FlMain)
                                         {
@@ -536,9 +542,9 @@ namespace DalvoTia
                                     }
                                     oDvij.DocumentsImuIn.Add(oDocumentImuIn);
                                 }
-                                if (sNedvij.Substring(17, 1) == "1")
+                                if (sNedvij.Substring(17, 1) == "1" && oDocumentImuOut != null)
                                 {
-                                    foreach (set_DocumentImuOut item in oDvij.DocumentsImuOut)
+                                    foreach (set_DocumentImuOut item in oDvij.DocumentsImuOut.Cast<set_DocumentImuOut>().ToList())
                                     {
                                         if (item.FlMain)
                                         {
@@ -581,7 +587,7 @@ namespace DalvoTia
                     {
                         //Excel
                         FolderBrowserDialog folderBrowserDialogDBF = new FolderBrowserDialog();
-                        folderBrowserDialogDBF.ShowDialog();
+                        if (folderBrowserDialogDBF.ShowDialog() != DialogResult.OK) return;
 
                         Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
                         //Чистим таблицы
@@ -611,6 +617,7 @@ namespace DalvoTia
 
 
                         xlSheet = (Microsoft.Office.Interop.Excel._Worksheet)xlBook.Worksheets[1];
+                        xlSheet.Select();
 
                         int iCoulmns = 0;
                         int iRow = 0;
@@ -697,8 +704,8 @@ namespace DalvoTia
                             {
                                 g_id = Guid.NewGuid().ToString()
                             };
-                            oDvij.FullName = myValues[iRw, 1].ToString();
-                            oDvij.Name = myValues[iRw, 1].ToString();
+                            if (myValues[iRw, 1] != null) oDvij.FullName = myValues[iRw, 1].ToString();
+                            if (myValues[iRw, 1] != null) oDvij.Name = myValues[iRw, 1].ToString();
                             if (myValues[iRw, 2] != null) oDvij.CenaBalans = Convert.ToDecimal(myValues[iRw, 2].ToString().Trim().Replace('.', ','));
                             if (myValues[iRw, 3] != null && myValues[iRw, 3].ToString().Trim() == "100%") myValues[iRw, 3] = myValues[iRw, 2];
                             if (myValues[iRw, 3] != null && myValues[iRw, 3].ToString().Trim() == "0%") myValues[iRw, 3] = 0;
