@@ -94,7 +94,13 @@ namespace DalvoTia
         {
             // Read before the mode check, so in both modes Id returns the focused owner's key to
             // the caller, even when no print follows.
-            _Id= (int)gridViewPeopleZumo.GetRowCellValue(gridViewPeopleZumo.FocusedRowHandle, "Oid");
+            object focusedOid = gridViewPeopleZumo.GetRowCellValue(gridViewPeopleZumo.FocusedRowHandle, "Oid");
+            if (focusedOid == null)
+            {
+                this.Close();
+                return;
+            }
+            _Id= (int)focusedOid;
 
             if (_Mode == 1) //Выбор-печать
             {
