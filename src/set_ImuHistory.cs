@@ -20,8 +20,8 @@ namespace DalvoTia
 
         public override string ToString()
         {
-            // Throws when caption is null.
-            return date.ToShortDateString() + " : " + imu + " " + fieldname + ", " + caption.ToString();
+            // A null caption shows as an empty string.
+            return date.ToShortDateString() + " : " + imu + " " + fieldname + ", " + caption;
         }
 
         /// <summary>
