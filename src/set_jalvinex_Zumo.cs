@@ -78,9 +78,9 @@ namespace DalvoTia
 
         public override string ToString()
         {
-            // Throws NullReferenceException when adres is not set; the subclasses below repeat
+            // Returns empty text when adres is not set; the subclasses below repeat
             // this.
-            return adres.ToString();
+            return adres != null ? adres.ToString() : string.Empty;
         }
     }
     public class set_UchZumo : set_Zumo
@@ -89,7 +89,7 @@ namespace DalvoTia
         public set_UchZumo(Session session) : base(session) { }
         public override string ToString()
         {
-            return adres.ToString();
+            return adres != null ? adres.ToString() : string.Empty;
         }
     }
     /// <summary>
@@ -105,7 +105,7 @@ namespace DalvoTia
         public set_UchZumoHistory(Session session) : base(session) { }
         public override string ToString()
         {
-            return adres.ToString();
+            return adres != null ? adres.ToString() : string.Empty;
         }
     }
 
