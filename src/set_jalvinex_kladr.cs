@@ -36,9 +36,9 @@ namespace DalvoTia
                 sess = SOLRILIAGlobal.oXpo.Get_SessionLocal("");
             }
 
-            // The using disposes sess on exit of every call, including recursive ones that
-            // received it, so the session is disposed by the innermost level first.
-            using (sess)
+            // The using disposes sess only in the call that opened it; passed-in sessions,
+            // including those received by recursive calls, are left to their owner.
+            using (pom ? sess : null)
             {
                 set_Kladr s_k = (set_Kladr)sess.FindObject(typeof(set_Kladr), new BinaryOperator("guid", id), false);
                 if (s_k != null) { 
