@@ -537,13 +537,14 @@ namespace DalvoTia
                 string arh = Directory.GetCurrentDirectory() + "\\7-Zip\\7z.exe";
                 DateTime time = DateTime.Now;
                 String date = time.ToString();
-                // The archive name is built from DateTime.ToString() with spaces, dots and colons
-                // replaced by underscores. With a dd.MM.yyyy HH:mm:ss culture the name becomes
+                // The archive name is built from DateTime.ToString() with spaces, dots, colons and
+                // slashes replaced by underscores. With a dd.MM.yyyy HH:mm:ss culture the name becomes
                 // ReestrBase_dd_MM_yyyy_HH_mm_ss.7z. RestoreBase rebuilds the same name from the
                 // stored Date, so both methods must format it the same way.
                 date = date.Replace(" ", "_");
                 date = date.Replace(".", "_");
                 date = date.Replace(":", "_");
+                date = date.Replace("/", "_");
                 date = "ReestrBase_" + date + ".7z";
                 string source = "";
                 // When several databases are marked default, the last one in the file wins. When
@@ -798,6 +799,7 @@ namespace DalvoTia
                 date = date.Replace(" ", "_");
                 date = date.Replace(".", "_");
                 date = date.Replace(":", "_");
+                date = date.Replace("/", "_");
                 date = "ReestrBase_" + date + ".7z";
                 string destination = Directory.GetCurrentDirectory() + "\\ReestrImuBase.s3db";
                 String source = Directory.GetCurrentDirectory() + "\\Archive\\" + date;
