@@ -591,13 +591,15 @@ namespace DalvoTia
         }
         /// <summary>
         /// Finds the category by its code and selects it in the name combo, the reverse of
-        /// comboKatzem_SelectedIndexChanged. If codes repeat, the first match is taken.
+        /// comboKatzem_SelectedIndexChanged. Codes repeat across reference types, so the type is
+        /// matched too; if codes repeat within it, the first match is taken.
         /// </summary>
         private void comboKatzemKod_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
-                this.comboKatzem.EditValue = sess.FindObject<set_SprZumo>(new BinaryOperator("kod", this.comboKatzemKod.SelectedItem));
+                this.comboKatzem.EditValue = sess.FindObject<set_SprZumo>(new GroupOperator(GroupOperatorType.And,
+                    new BinaryOperator("type", "katzem"), new BinaryOperator("kod", this.comboKatzemKod.SelectedItem)));
             }
             catch (Exception ex)
             {
