@@ -260,7 +260,7 @@ namespace DalvoTia
                         // New cards go to the chosen holder and register type and continue the
                         // register numbering, as the DBF save does.
                         object o_max_val = session_thread.ExecuteScalar("select max(cast(NumReestr as int)) from set_Imu");
-                        int i_max_val = o_max_val == null ? 0 : Convert.ToInt32(o_max_val);
+                        int i_max_val = o_max_val == null || o_max_val == DBNull.Value ? 0 : Convert.ToInt32(o_max_val);
                         for (int row = 1; row <= Size_Row; row++)
                         {
                             o = (XPObject)session.GetClassInfo(_Type).CreateNewObject(session_thread);
@@ -986,9 +986,8 @@ namespace DalvoTia
                     // this query fail and the save aborts before any row is written.
                     object o_max_val = await session.ExecuteScalarAsync("select max(cast(NumReestr as int)) from set_Imu");
                     int i_max_val = 0;
-                    // On an empty table max returns a database null; only a .NET null is checked
-                    // here, so a DBNull result would make Convert.ToInt32 throw.
-                    if (o_max_val != null)
+                    // On an empty table max returns a null or a database null.
+                    if (o_max_val != null && o_max_val != DBNull.Value)
                         i_max_val = Convert.ToInt32(o_max_val);
 
                     int l_status = 0;

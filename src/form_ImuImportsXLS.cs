@@ -248,7 +248,7 @@ namespace DalvoTia
                         // counter starts at 1, so the first new object gets number 2.
                         object oMaxNumReestr = oSession.ExecuteScalar("select max(cast(NumReestr as int)) from set_Imu");
                         int iNumMaxRestr = 1;
-                        if (oMaxNumReestr != null) iNumMaxRestr = Convert.ToInt32(oMaxNumReestr);
+                        if (oMaxNumReestr != null && oMaxNumReestr != DBNull.Value) iNumMaxRestr = Convert.ToInt32(oMaxNumReestr);
 
                         progressBarImport.Properties.Step = 1;
                         progressBarImport.Properties.Minimum = 0;
