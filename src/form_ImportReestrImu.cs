@@ -178,6 +178,7 @@ namespace DalvoTia
                     Excel.Application excelApp = new Excel.Application();
                     Excel._Workbook excelWorkbook = excelApp.Workbooks.Open(path);
                     Excel._Worksheet excelWorksheet = excelWorkbook.Worksheets[1];
+                    excelWorksheet.Select();
 
                     object[,] saRet;
                     int start_row = 2;
