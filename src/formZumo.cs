@@ -229,7 +229,7 @@ namespace DalvoTia
                             // objects' ToString rather than from the grid's "name" columns.
                             Uch = WorkSession.GetObjectByKey<set_UchZumo>(Convert.ToInt32(TableA.Rows[j]["Oid"]));
                             TableA.Rows[j]["kadnum"] = Uch.kadnum;
-                            TableA.Rows[j]["adres"] = Uch.adres.ToString();
+                            TableA.Rows[j]["adres"] = Uch.adres == null ? string.Empty : Uch.adres.ToString();
                             // Area and unit are joined into one cell with a single space between
                             // them.
                             TableA.Rows[j]["zempl"] = Uch.zempl.ToString() + " " + Uch.zemedizm.ToString();

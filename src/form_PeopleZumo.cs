@@ -131,7 +131,7 @@ namespace DalvoTia
                             newrow = dt.NewRow();
                             newrow["Oid"] = o_uchZumo.Oid;
                             newrow["kadnum"] = o_uchZumo.kadnum;
-                            newrow["adres"] = o_uchZumo.adres.ToString();
+                            newrow["adres"] = o_uchZumo.adres == null ? string.Empty : o_uchZumo.adres.ToString();
                             // Area, a space, then the unit. With no unit the space stays, e.g. an
                             // area of 1500 gives "1500 ".
                             newrow["zempl"] = o_uchZumo.zempl.ToString() + " " + ((o_uchZumo.zemedizm == null) ? string.Empty : o_uchZumo.zemedizm.ToString());
