@@ -124,6 +124,45 @@ namespace ReestrImu.Tests
         }
 
         [Fact]
+        public void BackupShiftsRankedArchivesWhenQuarterExpires()
+        {
+            string[] ranks = { "w1", "w2", "w3", "w4", "m1", "m2", "q1", "q2", "q3", "y1", "y2", "y3", "y4" };
+            string archive = Path.Combine(_dir, "Archive");
+            Directory.CreateDirectory(archive);
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                foreach (string r in ranks)
+                {
+                    File.WriteAllText(Path.Combine(archive, "ReestrBase_" + r + ".7z"), r);
+                    s.Save(new Base_Settings(s) { Name = "ReestrBase_" + r + ".7z", Param = r, Date = DateTime.Now.AddMonths(r == "q3" ? -14 : 0).AddDays(-1) });
+                }
+            Directory.CreateDirectory(Path.Combine(_dir, "settings"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings", "XpoSettingsDB.xml"), Path.Combine(_dir, "settings", "XpoSettingsDB.xml"));
+            string cwd = Directory.GetCurrentDirectory();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Directory.SetCurrentDirectory(_dir);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            try
+            {
+                using (var fm = new Form1())
+                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Call(fm, "barBtnBasePack_ItemClick", null, null)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Directory.SetCurrentDirectory(cwd);
+            }
+            // w4, m2 and q3 are dropped with their files; each tier's top moves up into the next
+            Dictionary<string, string> rows;
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                rows = new XPCollection<Base_Settings>(s).ToDictionary(b => b.Param, b => b.Name);
+            Assert.Equal("ReestrBase_m1.7z", rows["q1"]);
+            Assert.Equal("ReestrBase_w3.7z", rows["m1"]);
+            Assert.Equal("ReestrBase_y4.7z", rows["y4"]);
+            Assert.Equal(new[] { "m1", "q1", "q2", "w1", "w2", "w3", "y1", "y2", "y3", "y4" },
+                Directory.GetFiles(archive, "ReestrBase_??.7z").Select(f => f.Substring(f.Length - 5, 2)).OrderBy(r => r));
+        }
+
+        [Fact]
         public void ManualUpdateReportsNewerVersionOfFeedAtSettingAddress()
         {
             Version v = typeof(Form1).Assembly.GetName().Version;
