@@ -222,6 +222,23 @@ namespace ReestrImu.Tests
                 Assert.Contains("основаны некоторые печатные формы", Run(() => Click(fm, "btnPrintSettingsDelete_Click")).Last());
                 Assert.NotNull(Get<set_PrintSettings>(setId));
             }
+
+            int emptyId;
+            using (Session s = Sess())
+            {
+                var ps = s.GetObjectByKey<set_PrintSettings>(setId); ps.Name = "Акт"; ps.Save();   // first row when the form opens
+                var empty = new set_PrintSettings(s) { Name = "Пустой" }; empty.Save(); emptyId = empty.Oid;
+            }
+            using (var fm = new form_PrintSettings(-1))
+            {
+                fm.Show();
+                var gv = F<DevExpress.XtraGrid.Views.Grid.GridView>(fm, "gridViewTablePrintSettingsFields");
+                Assert.Equal(new object[] { "<FieldImuCenaBalans>", "<FieldImuName>" }, Column(gv, "Tag.TagName"));
+                var gvSets = F<DevExpress.XtraGrid.Views.Grid.GridView>(fm, "gridViewPrintSettings");
+                gvSets.FocusedRowHandle = gvSets.LocateByValue("Oid", emptyId);
+                Assert.Equal(0, gv.RowCount);
+                Assert.False(F<DevExpress.XtraTab.XtraTabPage>(fm, "xtraTabPageTable1").PageEnabled);
+            }
         }
 
         private static object Format(object value, string name, string format) =>
