@@ -284,10 +284,14 @@ namespace ReestrImu.Tests
                 Field<DevExpress.XtraEditors.TextEdit>(f, "txtND_KadastrNumber").Text = "54:32:0101:77";
                 Modal(() => Call(f, "btnMap_Click", null, EventArgs.Empty),
                     b => Assert.Contains("text=54:32:0101:77", Field<DevExpress.XtraEditors.TextEdit>(b, "txtUrl").Text));
+                Modal(() => Call(f, "btnEditND_Adres_ButtonClick", Field<DevExpress.XtraEditors.ButtonEdit>(f, "btnEditND_Adres"), null),
+                    k => Call(k, "simpleButton2_Click", null, EventArgs.Empty));
                 Field<DevExpress.XtraEditors.TextEdit>(f, "txtName").Text = "Спортзал школы";
                 Assert.Empty(SaveCard(f));
             });
             Assert.Equal(new[] { "Здание школы", "Спортзал школы" }, Names(gv));
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                Assert.Equal("S2", s.GetObjectByKey<set_ImuNeDvij>(id).Guid);   // the address reopened and saved unchanged
 
             Assert.Single(Modal(() => Call(fm, "btnControlImuDelete_Click", null, EventArgs.Empty), null, DialogResult.Yes));
             Assert.Equal(new[] { "Здание школы" }, Names(gv));
