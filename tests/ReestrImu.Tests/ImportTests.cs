@@ -129,6 +129,11 @@ namespace ReestrImu.Tests
                              new object[] { "Гараж", "ул Мира, 1", 36.5, 120000.0, "собственность", built },
                              new object[] { "Склад", "ул Мира, 2", 80.0, 250000.5, "аренда", built },
                              new object[] { "Котельная", "ул Ленина, 3", 12.0, 90000.0, "-", built });
+            HSSFWorkbook wb;
+            using (var fs = File.OpenRead(xls)) wb = new HSSFWorkbook(fs);
+            wb.CreateSheet("Лист2");
+            wb.SetActiveSheet(1);   // saved with another sheet active
+            using (var fs = File.Create(xls)) wb.Write(fs);
             var f = Open(0, "Наименование", "Адрес", "Площадь", "Кадастровая стоимость", "Сведения о зарегистрированных правах", "Дата ввода в эксплуатацию");
             Assert.Empty(Load(f, xls));
 
