@@ -72,6 +72,17 @@ namespace ReestrImu.Tests
         }
 
         [Fact]
+        public void FontSizeTagIsTakenOutOfItsCell()
+        {
+            var wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            wb.CreateSheet("Лист1").CreateRow(0).CreateCell(0).SetCellValue("<ШрРазмер=12>Итого</ШрРазмер=12>");
+            using (var fs = File.Create(Path.Combine(outDir, "Итоги.xlt"))) wb.Write(fs);
+            var x = new cls_MSExcel_VFP("Итоги.xlt", new DateTime(2024, 3, 5), outDir, outDir, "Итоги");
+            Assert.True(System.Threading.Tasks.Task.Run(() => x.ExportTablesToExcel(null, true, false)).Wait(30000));   // the tag search ends
+            Assert.Equal("Итого", Cell(Output(), 1, 1));
+        }
+
+        [Fact]
         public void SetTegParam_FormatsEachValueType()
         {
             var x = new cls_MSExcel_VFP("Карточка движимого имущества.xlt", new DateTime(2024, 3, 5), templates, outDir);
