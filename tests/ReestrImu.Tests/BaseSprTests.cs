@@ -26,7 +26,7 @@ namespace ReestrImu.Tests
             SOLRILIAGlobal.oXpo.Connection_stringLocal = SQLiteConnectionProvider.GetConnectionString(Path.Combine(_dir, "LocalSettingsDB.s3db"));
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
             {
-                cls_BaseSpr.FirstFillSprShablonTables(s);   // шаблоны справочников, как при старте (Form1.2.cs)
+                cls_BaseSpr.FirstFillSprShablonTables(s);   // шаблоны справочников, как при старте (Form1.FirstData.cs)
                 set_Org org = new set_Org(s) { g_id = Guid.NewGuid().ToString(), Name = "Наша Организация" };
                 s.Save(org);
                 SOLRILIAGlobal.oXpo.Org = org;
