@@ -66,7 +66,7 @@ namespace DalvoTia.OutProject
 					|| (bool)charFormats[formatCount, 7] != outlineFont
 					|| (bool)charFormats[formatCount, 8] != shadow
 					|| (int)charFormats[formatCount, 9] != underline
-					|| (int)charFormats[formatCount, nMaxSizeArraySheetsCount] != themeColor
+					|| (int)charFormats[formatCount, 10] != themeColor
 					|| (double)charFormats[formatCount, 11] != tintAndShade
 					|| (int)charFormats[formatCount, 12] != themeFont)
 				{
@@ -84,7 +84,7 @@ namespace DalvoTia.OutProject
 					charFormats[formatCount, 7] = outlineFont;
 					charFormats[formatCount, 8] = shadow;
 					charFormats[formatCount, 9] = underline;
-					charFormats[formatCount, nMaxSizeArraySheetsCount] = themeColor;
+					charFormats[formatCount, 10] = themeColor;
 					charFormats[formatCount, 11] = tintAndShade;
 					charFormats[formatCount, 12] = themeFont;
 					// Runs beginning after the tag are shifted by the change in length. For
@@ -134,7 +134,7 @@ namespace DalvoTia.OutProject
 				_oExcel[charPosition, System.Type.Missing].Font.OutlineFont = charFormats[formatIndex, 7];
 				_oExcel[charPosition, System.Type.Missing].Font.Shadow = charFormats[formatIndex, 8];
 				_oExcel[charPosition, System.Type.Missing].Font.Underline = charFormats[formatIndex, 9];
-				_oExcel[charPosition, System.Type.Missing].Font.ThemeColor = charFormats[formatIndex, nMaxSizeArraySheetsCount];
+				_oExcel[charPosition, System.Type.Missing].Font.ThemeColor = charFormats[formatIndex, 10];
 				_oExcel[charPosition, System.Type.Missing].Font.TintAndShade = charFormats[formatIndex, 11];
 				_oExcel[charPosition, System.Type.Missing].Font.ThemeFont = (Microsoft.Office.Interop.Excel.XlThemeFont)charFormats[formatIndex, 12];
 			}
