@@ -664,8 +664,7 @@ namespace DalvoTia
         {
             try
             {
-                Base_Settings adt = new Base_Settings();
-                adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "w4"));
+                Base_Settings adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "w4"));
                 // The archive file is deleted before its row. If FindObject returns null, the
                 // exception is caught here and the rest of this shift is skipped.
                 File.Delete(Directory.GetCurrentDirectory() + "\\Archive\\" + adt.Name);
@@ -705,8 +704,7 @@ namespace DalvoTia
         {
             try
             {
-                Base_Settings adt = new Base_Settings();
-                adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "m2"));
+                Base_Settings adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "m2"));
                 File.Delete(Directory.GetCurrentDirectory() + "\\Archive\\" + adt.Name);
                 adt.Delete();
                 adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "m1"));
@@ -732,8 +730,7 @@ namespace DalvoTia
         {
             try
             {
-                Base_Settings adt = new Base_Settings();
-                adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "q3"));
+                Base_Settings adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "q3"));
                 File.Delete(Directory.GetCurrentDirectory() + "\\Archive\\" + adt.Name);
                 adt.Delete();
                 adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "q2"));
@@ -762,8 +759,7 @@ namespace DalvoTia
         {
             try
             {
-                Base_Settings adt = new Base_Settings();
-                adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "y4"));
+                Base_Settings adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "y4"));
                 File.Delete(Directory.GetCurrentDirectory() + "\\Archive\\" + adt.Name);
                 adt.Delete();
                 adt = sess.FindObject<Base_Settings>(new BinaryOperator("Param", "y3"));

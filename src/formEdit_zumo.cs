@@ -549,8 +549,7 @@ namespace DalvoTia
         {
             try
             {
-                formEdit_Kladr _Adres = new formEdit_Kladr("", "", "", "");
-                _Adres = new formEdit_Kladr(this._Adres.name, this._Adres.street_guid, this._Adres.house, this._Adres.flat);
+                formEdit_Kladr _Adres = new formEdit_Kladr(this._Adres.name, this._Adres.street_guid, this._Adres.house, this._Adres.flat);
                 _Adres.ShowDialog();
 
                 this._Adres = sess.FindObject<set_AdresZumo>(new BinaryOperator("name", _Adres.Adres));
