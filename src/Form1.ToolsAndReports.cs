@@ -528,7 +528,7 @@ namespace DalvoTia
                     // The collection is loaded again so it holds the addresses created through
                     // plots and owners, not the empty set from before the delete.
                     rekAdres = new XPCollection<set_AdresZumo>(uow1);
-                    set_Kladr kladrItem = new set_Kladr(uow3);
+                    set_Kladr kladrItem;
                     foreach (set_AdresZumo item10 in rekAdres)
                     {
                         kladrItem = uow3.FindObject<set_Kladr>(new BinaryOperator("guid", item10.street_guid));

@@ -124,7 +124,7 @@ namespace DalvoTia
                         // One row per ownership record whose owner key equals _Id. If the owner
                         // has none, the table stays empty and the template is still exported.
                         XPCollection<set_VladZumo> xpc = new XPCollection<set_VladZumo>(oUnitOfWork, new BinaryOperator("p.Oid", _Id));
-                        set_UchZumo o_uchZumo = new set_UchZumo();
+                        set_UchZumo o_uchZumo;
                         foreach (set_VladZumo vz in xpc)
                         {
                             o_uchZumo = vz.uch;
