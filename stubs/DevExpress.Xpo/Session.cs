@@ -45,13 +45,10 @@ namespace DevExpress.Xpo
     public static class XpoDefault
     {
         private static Session _session;
-        public static IDataLayer DataLayer { get; set; }
-        public static string ConnectionString { get; set; }
 
         public static Session Session
         {
             get { return _session ?? (_session = new Session()); }
-            set { _session = value; }
         }
 
         public static IDataStore GetConnectionProvider(string connectionString, AutoCreateOption autoCreateOption)
@@ -88,22 +85,11 @@ namespace DevExpress.Xpo
             LockingOption = LockingOption.Optimistic;
         }
 
-        public IDataLayer DataLayer { get { return _layer ?? XpoDefault.DataLayer; } }
+        public IDataLayer DataLayer { get { return _layer; } }
         public XPDictionary Dictionary { get { return DataLayer != null ? DataLayer.Dictionary : XPDictionary.Default; } }
         public bool IsConnected { get; private set; }
         public LockingOption LockingOption { get; set; }
         public bool TrackPropertiesModifications { get; set; }
-
-        private string _connectionString;
-        public string ConnectionString
-        {
-            get { return _connectionString; }
-            set
-            {
-                _connectionString = value;
-                _layer = XpoDefault.GetDataLayer(value, AutoCreateOption.None);
-            }
-        }
 
         public void Connect() { IsConnected = true; }
         public void Disconnect() { IsConnected = false; }
@@ -114,7 +100,6 @@ namespace DevExpress.Xpo
             get
             {
                 var layer = DataLayer;
-                if (layer == null && XpoDefault.ConnectionString != null) layer = _layer = XpoDefault.GetDataLayer(XpoDefault.ConnectionString, AutoCreateOption.None);
                 if (layer == null) throw new InvalidOperationException("The session has no data layer");
                 var store = layer.ConnectionProvider as SQLiteConnectionProvider;
                 if (store == null) throw new NotSupportedException("Data store " + layer.ConnectionProvider.GetType().Name + " is not available here");

@@ -193,17 +193,6 @@ namespace DevExpress.Xpo.DB
         }
     }
 
-    /// <summary>Строка подключения MS SQL Server (сервер здесь недоступен).</summary>
-    public static class MSSqlConnectionProvider
-    {
-        public const string XpoProviderTypeString = "MSSqlServer";
-        public static string GetConnectionString(string server, string userId, string password, string database)
-        {
-            return "XpoProvider=" + XpoProviderTypeString + ";data source=" + server + ";user id=" + userId + ";password=" + password
-                + ";initial catalog=" + database + ";Persist Security Info=true";
-        }
-    }
-
     internal static class ConnectionStrings
     {
         public static IDataStore CreateProvider(string connectionString, AutoCreateOption option)
