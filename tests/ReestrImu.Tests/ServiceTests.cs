@@ -95,6 +95,23 @@ namespace ReestrImu.Tests
         {
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
                 s.Save(new set_Org(s) { Name = "Администрация" });
+            InBaseFolder(fm =>
+            {
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Call(fm, "barBtnBasePack_ItemClick", null, null)));
+                string zip = Assert.Single(Directory.GetFiles(Path.Combine(_dir, "Archive")));
+                Assert.Matches(@"ReestrBase_\d\d_\d\d_\d{4}_\d+_\d\d_\d\d\.7z$", zip);
+                Assert.Equal("PK", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(zip), 0, 2));
+                Call(fm, "LoadArchive");
+                var date = (DateTime)Field<DevExpress.XtraBars.BarEditItem>(fm, "barEditItemBaseTimeSave").EditValue;
+                Assert.Contains(date, Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(fm, "repositoryItemComboBoxBaseTimeSave").Items.Cast<object>());
+                // "Восстановить" (RestoreBase) строит имя архива из выбранной даты так же
+                Assert.Equal(Path.GetFileName(zip), "ReestrBase_" + date.ToString().Replace(" ", "_").Replace(".", "_").Replace(":", "_") + ".7z");
+            });
+        }
+
+        /// <summary>Form1 started in a base folder with its settings file, under the ru-RU culture, as the program runs.</summary>
+        private void InBaseFolder(Action<Form1> act)
+        {
             Directory.CreateDirectory(Path.Combine(_dir, "settings"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings", "XpoSettingsDB.xml"), Path.Combine(_dir, "settings", "XpoSettingsDB.xml"));
             string cwd = Directory.GetCurrentDirectory();
@@ -103,18 +120,7 @@ namespace ReestrImu.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             try
             {
-                using (var fm = new Form1())
-                {
-                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Call(fm, "barBtnBasePack_ItemClick", null, null)));
-                    string zip = Assert.Single(Directory.GetFiles(Path.Combine(_dir, "Archive")));
-                    Assert.Matches(@"ReestrBase_\d\d_\d\d_\d{4}_\d+_\d\d_\d\d\.7z$", zip);
-                    Assert.Equal("PK", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(zip), 0, 2));
-                    Call(fm, "LoadArchive");
-                    var date = (DateTime)Field<DevExpress.XtraBars.BarEditItem>(fm, "barEditItemBaseTimeSave").EditValue;
-                    Assert.Contains(date, Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(fm, "repositoryItemComboBoxBaseTimeSave").Items.Cast<object>());
-                    // "Восстановить" (RestoreBase) строит имя архива из выбранной даты так же
-                    Assert.Equal(Path.GetFileName(zip), "ReestrBase_" + date.ToString().Replace(" ", "_").Replace(".", "_").Replace(":", "_") + ".7z");
-                }
+                using (var fm = new Form1()) act(fm);
             }
             finally
             {
@@ -135,22 +141,7 @@ namespace ReestrImu.Tests
                     File.WriteAllText(Path.Combine(archive, "ReestrBase_" + r + ".7z"), r);
                     s.Save(new Base_Settings(s) { Name = "ReestrBase_" + r + ".7z", Param = r, Date = DateTime.Now.AddMonths(r == "q3" ? -14 : 0).AddDays(-1) });
                 }
-            Directory.CreateDirectory(Path.Combine(_dir, "settings"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings", "XpoSettingsDB.xml"), Path.Combine(_dir, "settings", "XpoSettingsDB.xml"));
-            string cwd = Directory.GetCurrentDirectory();
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Directory.SetCurrentDirectory(_dir);
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
-            try
-            {
-                using (var fm = new Form1())
-                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Call(fm, "barBtnBasePack_ItemClick", null, null)));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-                Directory.SetCurrentDirectory(cwd);
-            }
+            InBaseFolder(fm => Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Call(fm, "barBtnBasePack_ItemClick", null, null))));
             // w4, m2 and q3 are dropped with their files; each tier's top moves up into the next
             Dictionary<string, string> rows;
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
