@@ -340,15 +340,16 @@ namespace DalvoTia
         }
         /// <summary>
         /// Saves the plot and also writes a new history snapshot with the same guid, the current
-        /// time, the user and the owner keys. The three checks apply only while _End is true.
-        /// Duplicate cadastral number and duplicate address are checked only for a new plot, and at
-        /// least one owner row must be in the grid.
+        /// time, the user and the owner keys. Duplicate cadastral number and duplicate address are
+        /// checked only for a new plot, the cadastral number also on the implicit save before its
+        /// first owner; the address and owner checks apply only while _End is true, and at least
+        /// one owner row must be in the grid.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
             try
             {
-                if (sess.FindObject<set_UchZumo>(new BinaryOperator("kadnum", this.textKadnum.Text)) != null && _Id == -1 && this._End)
+                if (sess.FindObject<set_UchZumo>(new BinaryOperator("kadnum", this.textKadnum.Text)) != null && _Id == -1)
                     XtraMessageBox.Show("Запись об участке с таким кадастровым номером уже существует.", " Сообщение",
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 else
@@ -494,12 +495,14 @@ namespace DalvoTia
             try
             {
                 // An owner needs a saved plot to attach to, so a new plot is saved first without
-                // the checks and without closing. _End is restored right after.
+                // the address and owner checks and without closing. _End is restored right after;
+                // a plot refused for its cadastral number gets no owner.
                 if (this._Id == -1)
                 {
                     this._End = false;
                     btnSave_Click(null, null);
                     this._End = true;
+                    if (this._Id == -1) return;
                 }
                 int zemid = this._Id;
                 if (var != 1)

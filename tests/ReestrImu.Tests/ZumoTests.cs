@@ -139,6 +139,23 @@ namespace ReestrImu.Tests
         }
 
         [Fact]
+        public void NewPlotWithTakenCadastralNumberIsRefusedAlsoBeforeItsFirstRight()
+        {
+            bool rightOpened = false;
+            OnDialog<formEdit_VladZumo>(v => { rightOpened = true; v.Close(); });
+            using (var card = new formEdit_Zumo(-1, 0))
+            {
+                card.Show();
+                Field<TextEdit>(card, "textKadnum").Text = "66:01:0101001:1";
+                Click(card, "btnVladNew_Click");
+                Click(card, "btnSave_Click");
+            }
+            Assert.False(rightOpened);
+            Assert.Equal(2, _messages.Count);
+            Assert.Single(All<set_UchZumo>(new BinaryOperator("kadnum", "66:01:0101001:1")));
+        }
+
+        [Fact]
         public void PlotCardPrintShowsOwnersShareWithoutExcelTextPrefix()
         {
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
