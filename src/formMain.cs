@@ -1453,23 +1453,8 @@ namespace DalvoTia
                         // A move within the same section keeps the card with all its fields.
                         if (imu.GetType().Name == (cmbImu.SelectedItem.Equals("Движимое имущество") ? "set_ImuDvij" : cmbImu.SelectedItem.Equals("Недвижимое имущество") ? "set_ImuNeDvij" : "set_ImuOrg"))
                         { imu.PodRazdelImu = subsection; imu.Balansoderjatel = ob; imu.Save(); continue; }
-                        // The old card is deleted before its copy is built; the values for the
-                        // copy are still read from this in-memory instance.
-                        if (imu is set_ImuOrg organization)
-                        {
-                            organization.Delete();
-                        }
-                        else if (imu is set_ImuDvij personalEstate)
-                        {
-                            personalEstate.Delete();
-                        }
-                        else if (imu is set_ImuNeDvij realEstate)
-                        {
-                            realEstate.Delete();
-                        }
-
                         // The new object's type is chosen only from the section name shown in
-                        // cmbImu; any other text creates nothing, and the old card stays deleted.
+                        // cmbImu; any other text creates nothing, and the old card is still deleted below.
                         if (cmbImu.SelectedItem.Equals("Движимое имущество"))
                         {
                             var setImuDvij = new set_ImuDvij(session)
@@ -1576,6 +1561,21 @@ namespace DalvoTia
                             setImuOrg.DocumentsImuOut.AddRange(imu.DocumentsImuOut);
                             setImuOrg.DocumentsImuIn.AddRange(imu.DocumentsImuIn);
                             setImuOrg.Save();
+                        }
+
+                        // The old card is deleted once its copy is saved with the document links,
+                        // which the delete would otherwise drop.
+                        if (imu is set_ImuOrg organization)
+                        {
+                            organization.Delete();
+                        }
+                        else if (imu is set_ImuDvij personalEstate)
+                        {
+                            personalEstate.Delete();
+                        }
+                        else if (imu is set_ImuNeDvij realEstate)
+                        {
+                            realEstate.Delete();
                         }
                     }
                 }
