@@ -456,7 +456,7 @@ namespace DalvoTia
                             // OKTMO
                             for (int i = 0; i < 8; i++) parametrs[0].Add(new string[] { "[" + (i + 31).ToString() + "]", ((_Org.OKTMO == null) || (_Org.OKTMO == String.Empty)) ? String.Empty : _Org.OKTMO.Substring(i, 1) });
                             // определяем Страницы нумеруется или только номер телефона
-                            _NUM = Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")).Value1) ? "001" : "   ";
+                            _NUM = Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum"))?.Value1) ? "001" : "   ";
                             //Страницы нумеруется или только номер телефона
                             parametrs[0].Add(new string[] { "[61]", _NUM.Substring(0, 1) });
                             parametrs[0].Add(new string[] { "[62]", _NUM.Substring(1, 1) });
@@ -531,7 +531,7 @@ namespace DalvoTia
                                 _NUM = (j + 1).ToString();
                                 while (_NUM.Length < 3) _NUM = "0" + _NUM;
                                 //Страницы нумеруется или только номер телефона
-                                if (!Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")).Value1)) _NUM = "   ";
+                                if (!Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum"))?.Value1)) _NUM = "   ";
                                 //Страницы нумеруется или только номер телефона
                                 for (int i = 0; i < 3; i++) parametrs[j].Add(new string[] { "[" + (i + 61).ToString() + "]", _NUM.Substring(i, 1) });
                                 _Uch = session.GetObjectByKey<set_UchZumo>(_Check[j]);
@@ -597,7 +597,7 @@ namespace DalvoTia
                                 _NUM = (j + 1).ToString();
                                 while (_NUM.Length < 3) _NUM = "0" + _NUM;
                                 //Страницы нумеруется или только номер телефона
-                                if (!Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")).Value1)) _NUM = "   ";
+                                if (!Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum"))?.Value1)) _NUM = "   ";
                                 //Страницы нумеруется или только номер телефона
                                 for (int i = 0; i < 3; i++) parametrs[j].Add(new string[] { "[6" + (i + 1).ToString() + "]", _NUM.Substring(i, 1) });
                                 _Uch = session.GetObjectByKey<set_UchZumo>(_Check[j]);
@@ -639,7 +639,7 @@ namespace DalvoTia
                                     _NUM = _c.ToString();
                                     while (_NUM.Length < 3) _NUM = "0" + _NUM;
                                     //Страницы нумеруется или только номер телефона
-                                    if (!Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")).Value1)) _NUM = "   ";
+                                    if (!Convert.ToBoolean(session.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum"))?.Value1)) _NUM = "   ";
                                     //Страницы нумеруется или только номер телефона
                                     parametrs[c_par].Add(new string[] { "[61]", _NUM.Substring(0, 1) });
                                     parametrs[c_par].Add(new string[] { "[62]", _NUM.Substring(1, 1) });

@@ -143,6 +143,15 @@ namespace ReestrImu.Tests
         }
 
         [Fact]
+        public void SheetB_FirstRunWithoutSavedParameters()
+        {
+            // панель параметров ни разу не закрывалась: записи zumo_strnum еще нет
+            Assert.Empty(Print(3));
+            string doc = Text(Doc()).Replace("\r", "");
+            Assert.Contains("\\par\n   \\par\n66:01:0101001:15\\par", doc);   // страницы без номеров, как у снятой "Нумерации страниц"
+        }
+
+        [Fact]
         public void SheetG_OnePagePerRight()
         {
             Assert.Empty(Print(5, fm => Panel(fm)));
