@@ -647,15 +647,13 @@ namespace DalvoTia
                                     parametrs[c_par].Add(new string[] { "[kadnum]", v.uch.kadnum });  // кадастровый номер
                                     p = v.p;
                                     parametrs[c_par].Add(new string[] { "[name]", p.ToString() });   // ФИО
-                                    // p.pasport is dereferenced here with no null check, unlike
-                                    // the document code at [81] below.
-                                    parametrs[c_par].Add(new string[] { "[docvid]", p.pasport.ToString() }); // Вид документа
+                                    parametrs[c_par].Add(new string[] { "[docvid]", p.pasport == null ? String.Empty : p.pasport.ToString() }); // Вид документа
                                     parametrs[c_par].Add(new string[] { "[docnum]", p.pasnum });      //Серия и номер док-та
                                     parametrs[c_par].Add(new string[] { "[dockem]", p.paskem });      // Кем  выдан
                                     // Owner INN fills 12 cells [41] to [52]. Blanks are used when
-                                    // it is empty. A shorter INN, such as a 10-digit one, makes
-                                    // Substring throw.
-                                    _NUM = p.inn == null || p.inn == String.Empty ? "            " : p.inn;
+                                    // it is empty. A shorter INN, such as an organisation's
+                                    // 10-digit one, fills the cells from the left.
+                                    _NUM = p.inn == null || p.inn == String.Empty ? "            " : p.inn.PadRight(12);
                                     for (int i = 0; i < 12; i++) parametrs[c_par].Add(new string[] { "[" + (i + 41).ToString() + "]", _NUM.Substring(i, 1) }); // ИНН
                                     _NUM = p.kpp == null || p.kpp == String.Empty ? "         " : p.kpp;
                                     for (int i = 0; i < 9; i++) parametrs[c_par].Add(new string[] { "[" + (i + 71).ToString() + "]", _NUM.Substring(i, 1) }); // КПП

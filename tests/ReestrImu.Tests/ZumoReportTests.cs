@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DalvoTia;
+using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using NPOI.SS.UserModel;
@@ -159,6 +160,16 @@ namespace ReestrImu.Tests
             Assert.Equal(3, Regex.Matches(doc, @"\\page\b").Count);
             Assert.Equal(2, Regex.Matches(doc, "Иванов Иван Иванович").Count);
             Assert.Contains("Петрова Мария Сергеевна", doc);
+        }
+
+        [Fact]
+        public void SheetG_OrganisationOwnerWithoutDocument()
+        {
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                s.Save(new set_VladZumo(s) { uch = s.FindObject<set_UchZumo>(new BinaryOperator("kadnum", "66:01:0101002:7")), p = new set_PeopleZumo(s) { name = "ООО Ромашка", inn = "6601000005", kpp = "660101001" }, dolch = 1, dolzn = 1 });
+            Assert.Empty(Print(5, fm => Panel(fm)));
+            // без вида документа; ИНН из 10 цифр занимает ячейки слева
+            Assert.Contains("ООО Ромашка\\par\n\\par\n\\par\n\\par\n6601000005  \\par\n660101001\\par", Text(Doc()).Replace("\r", ""));
         }
     }
 }
