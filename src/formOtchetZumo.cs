@@ -521,11 +521,11 @@ namespace DalvoTia
                                 parametrs.Add(new List<string[]>());
                                 _Org = SOLRILIAGlobal.oXpo.GetOrgBySession(session);
                                 //ИНН
-                                for (int i = 0; i < 10; i++) parametrs[j].Add(new string[] { "[" + (i + 1).ToString() + "]", _Org.INN == String.Empty ? String.Empty : _Org.INN.Substring(i, 1) });
+                                for (int i = 0; i < 10; i++) parametrs[j].Add(new string[] { "[" + (i + 1).ToString() + "]", (_Org.INN == null) || (_Org.INN == String.Empty) ? String.Empty : _Org.INN.Substring(i, 1) });
                                 //КПП
-                                for (int i = 0; i < 9; i++) parametrs[j].Add(new string[] { "[" + (i + 11).ToString() + "]", _Org.KPP == String.Empty ? String.Empty : _Org.KPP.Substring(i, 1) });
+                                for (int i = 0; i < 9; i++) parametrs[j].Add(new string[] { "[" + (i + 11).ToString() + "]", (_Org.KPP == null) || (_Org.KPP == String.Empty) ? String.Empty : _Org.KPP.Substring(i, 1) });
                                 // OKTMO
-                                for (int i = 0; i < 8; i++) parametrs[j].Add(new string[] { "[" + (i + 31).ToString() + "]", _Org.OKTMO == String.Empty ? String.Empty : _Org.OKTMO.Substring(i, 1) });
+                                for (int i = 0; i < 8; i++) parametrs[j].Add(new string[] { "[" + (i + 31).ToString() + "]", (_Org.OKTMO == null) || (_Org.OKTMO == String.Empty) ? String.Empty : _Org.OKTMO.Substring(i, 1) });
                                 //год
                                 parametrs[j].Add(new string[] { "[y1]", DateTime.Now.Year.ToString() });
                                 _NUM = (j + 1).ToString();
@@ -587,11 +587,11 @@ namespace DalvoTia
                                 parametrs.Add(new List<string[]>());
                                 _Org = SOLRILIAGlobal.oXpo.GetOrgBySession(session);
                                 //ИНН
-                                for (int i = 0; i < 10; i++) parametrs[j].Add(new string[] { "[" + (i + 1).ToString() + "]", _Org.INN == String.Empty ? String.Empty : _Org.INN.Substring(i, 1) });
+                                for (int i = 0; i < 10; i++) parametrs[j].Add(new string[] { "[" + (i + 1).ToString() + "]", (_Org.INN == null) || (_Org.INN == String.Empty) ? String.Empty : _Org.INN.Substring(i, 1) });
                                 //КПП
-                                for (int i = 0; i < 9; i++) parametrs[j].Add(new string[] { "[" + (i + 11).ToString() + "]", _Org.KPP == String.Empty ? String.Empty : _Org.KPP.Substring(i, 1) });
+                                for (int i = 0; i < 9; i++) parametrs[j].Add(new string[] { "[" + (i + 11).ToString() + "]", (_Org.KPP == null) || (_Org.KPP == String.Empty) ? String.Empty : _Org.KPP.Substring(i, 1) });
                                 // OKTMO
-                                for (int i = 0; i < 8; i++) parametrs[j].Add(new string[] { "[" + (i + 31).ToString() + "]", _Org.OKTMO == String.Empty ? String.Empty : _Org.OKTMO.Substring(i, 1) });
+                                for (int i = 0; i < 8; i++) parametrs[j].Add(new string[] { "[" + (i + 31).ToString() + "]", (_Org.OKTMO == null) || (_Org.OKTMO == String.Empty) ? String.Empty : _Org.OKTMO.Substring(i, 1) });
                                 //год
                                 parametrs[j].Add(new string[] { "[y1]", DateTime.Now.Year.ToString() });
                                 _NUM = (j + 1).ToString();

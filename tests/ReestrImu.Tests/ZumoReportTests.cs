@@ -146,10 +146,16 @@ namespace ReestrImu.Tests
         [Fact]
         public void SheetB_FirstRunWithoutSavedParameters()
         {
-            // панель параметров ни разу не закрывалась: записи zumo_strnum еще нет
+            // панель параметров ни разу не закрывалась: записи zumo_strnum еще нет; у организации, как после первого запуска, нет кодов
+            using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+            {
+                set_Org org = SOLRILIAGlobal.oXpo.GetOrgBySession(s);
+                org.INN = org.KPP = org.OKTMO = null;
+                s.Save(org);
+            }
             Assert.Empty(Print(3));
             string doc = Text(Doc()).Replace("\r", "");
-            Assert.Contains("\\par\n   \\par\n66:01:0101001:15\\par", doc);   // страницы без номеров, как у снятой "Нумерации страниц"
+            Assert.Contains("\\par\n\\par\n" + DateTime.Now.Year + "\\par\n   \\par\n66:01:0101001:15\\par", doc);   // пустые коды, страницы без номеров
         }
 
         [Fact]
