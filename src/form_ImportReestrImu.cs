@@ -279,11 +279,11 @@ namespace DalvoTia
                                 if (header != "")
                                 {
                                     field = columns_not_add_to_view.Find(x => x[0] == header);
-                                    // The declared type name is prefixed with "System."; types
-                                    // such as "DateTime?" or reference types like "set_MOL"
-                                    // resolve to null there, so Convert.ChangeType cannot produce
-                                    // them.
-                                    o.SetMemberValue(field[1], Convert.ChangeType(saRet[row, Array.IndexOf(mas, header) + 1], Type.GetType("System." + field[2])));
+                                    // The declared type name is prefixed with "System." and a
+                                    // nullable date such as "DateTime?" is read as DateTime;
+                                    // reference types like "set_MOL" resolve to null there, so
+                                    // Convert.ChangeType cannot produce them.
+                                    o.SetMemberValue(field[1], Convert.ChangeType(saRet[row, Array.IndexOf(mas, header) + 1], Type.GetType("System." + field[2].TrimEnd('?'))));
                                 }
                             }
 

@@ -125,16 +125,20 @@ namespace ReestrImu.Tests
         public void J13_ExcelRowsBecomeCardsOfChosenHolderNumberedAfterRegister()
         {
             var built = new DateTime(1975, 9, 1);
-            string xls = Xls(new object[] { "Наименование", "Адрес", "Площадь", "Кадастровая стоимость", "Права", "Ввод" },
-                             new object[] { "Гараж", "ул Мира, 1", 36.5, 120000.0, "собственность", built },
-                             new object[] { "Склад", "ул Мира, 2", 80.0, 250000.5, "аренда", built },
-                             new object[] { "Котельная", "ул Ленина, 3", 12.0, 90000.0, "-", built });
+            var registered = new DateTime(2001, 3, 15);
+            string xls = Xls(new object[] { "Наименование", "Адрес", "Площадь", "Кадастровая стоимость", "Права", "Ввод", "В реестре" },
+                             new object[] { "Гараж", "ул Мира, 1", 36.5, 120000.0, "собственность", built, registered },
+                             new object[] { "Склад", "ул Мира, 2", 80.0, 250000.5, "аренда", built, registered },
+                             new object[] { "Котельная", "ул Ленина, 3", 12.0, 90000.0, "-", built, registered });
             HSSFWorkbook wb;
             using (var fs = File.OpenRead(xls)) wb = new HSSFWorkbook(fs);
             wb.CreateSheet("Лист2");
             wb.SetActiveSheet(1);   // saved with another sheet active
             using (var fs = File.Create(xls)) wb.Write(fs);
             var f = Open(0, "Наименование", "Адрес", "Площадь", "Кадастровая стоимость", "Сведения о зарегистрированных правах", "Дата ввода в эксплуатацию");
+            var memo = Field<DevExpress.XtraEditors.MemoEdit>(f, "memoPropertyList").MaskBox;
+            memo.SelectionStart = memo.TextLength;
+            memo.Paste("Дата регистрации в реестре\r\n");    // строка вставлена из буфера в конец списка
             Assert.Empty(Load(f, xls));
 
             using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
@@ -148,6 +152,7 @@ namespace ReestrImu.Tests
                 Assert.Equal(120000m, garage.CenaKadastr);
                 Assert.Equal("собственность", garage.Svedeniya);
                 Assert.Equal(built, garage.DateVvoda);
+                Assert.Equal(registered, garage.DateReestrIn);
                 Assert.Equal(250000.5m, cards.Single(c => c.NumReestr == "9").CenaKadastr);
                 Assert.Equal("Котельная", cards.Single(c => c.NumReestr == "10").FullName);
                 Assert.All(cards, c => { Assert.Equal(_holder, c.Balansoderjatel.Oid); Assert.Equal(_type, c.TypeReestr.Oid); });
