@@ -972,7 +972,7 @@ namespace DalvoTia
         /// Runs on a background thread started by btnSave_Click but reads grid and editor values
         /// directly; form controls are only changed through BeginInvoke.
         /// </summary>
-        private async void Save_Data()
+        private void Save_Data()
         {
             try
             {
@@ -985,7 +985,7 @@ namespace DalvoTia
                     // assets; each created asset takes the next value, e.g. a max of 120 gives
                     // 121, 122, ... in row order. A NumReestr that cannot be cast to int makes
                     // this query fail and the save aborts before any row is written.
-                    object o_max_val = await session.ExecuteScalarAsync("select max(cast(NumReestr as int)) from set_Imu");
+                    object o_max_val = session.ExecuteScalar("select max(cast(NumReestr as int)) from set_Imu");
                     int i_max_val = 0;
                     // On an empty table max returns a null or a database null.
                     if (o_max_val != null && o_max_val != DBNull.Value)
@@ -995,8 +995,8 @@ namespace DalvoTia
                     int l_id = -1;
                     XPObject o_o = null;
                     Type _Type = null;
-                    set_TypeReestr o_typereestr = await session.GetObjectByKeyAsync<set_TypeReestr>((int)((set_TypeReestr)cmbTypeReestr.SelectedItem).Oid);
-                    set_Kontragent o_balansoderjatel = await session.GetObjectByKeyAsync<set_Kontragent>((int)((set_Kontragent)cmbBalansoderjatel.SelectedItem).Oid);
+                    set_TypeReestr o_typereestr = session.GetObjectByKey<set_TypeReestr>((int)((set_TypeReestr)cmbTypeReestr.SelectedItem).Oid);
+                    set_Kontragent o_balansoderjatel = session.GetObjectByKey<set_Kontragent>((int)((set_Kontragent)cmbBalansoderjatel.SelectedItem).Oid);
                     set_DocumentImuIn o_dii = null;
                     set_DocumentImuOut o_dio = null;
                     set_Podrazdelenie o_podr = null;
