@@ -41,7 +41,7 @@ namespace DalvoTia
         public form_ImportReestrImu(int iDateSelect = 0)
         {
             InitializeComponent();
-            // One session serves the whole form, both for loading and for the background save.
+            // This session serves the form on the UI thread; the background save opens its own.
             session = BVVGlobal.oXpo.GetSessionThreadSafeDataLayer("", false);
         }
 
@@ -976,6 +976,9 @@ namespace DalvoTia
         {
             try
             {
+                // The save thread has its own session, so loading the grid meanwhile does not
+                // share the form's session across threads.
+                using Session session = BVVGlobal.oXpo.GetSessionThreadSafeDataLayer("", false);
                 DataTable dt = (DataTable)gridControl1.DataSource;
                 if (dt != null)
                 {
