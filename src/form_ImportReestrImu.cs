@@ -915,9 +915,8 @@ namespace DalvoTia
                 {
                     if (e.Column.FieldName == "Comment")
                     {
-                        // Comment and prim1 are cast to string, so a DBNull in either throws and
-                        // is reported by the catch.
-                        if (((string)e.CellValue).Trim() != ((string)view.GetRowCellValue(e.RowHandle, "prim1")).Trim())
+                        // An empty comment on either side (DBNull) compares as empty text.
+                        if (Convert.ToString(e.CellValue).Trim() != Convert.ToString(view.GetRowCellValue(e.RowHandle, "prim1")).Trim())
                         {
                             e.Appearance.BackColor = Color.FromArgb(255, 240, 240);
                         }
