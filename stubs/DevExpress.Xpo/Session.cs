@@ -437,7 +437,6 @@ namespace DevExpress.Xpo
             return r is DBNull ? null : r;
         }
 
-        public Task<object> ExecuteScalarAsync(string sql) { return Task.FromResult(ExecuteScalar(sql)); }
         #endregion
     }
 
